@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+
+namespace BarCodeRecognitionService
+{
+    /// <summary>
+    /// Class to sort the list in alphabetical order
+    /// based on Barcode String
+    /// </summary>
+    public class BarCodeTextSortComparer : IComparer<WatcherService.Common.CustomBarcode>
+    {
+        #region IComparer<CustomBarcode> Members
+
+        /// <summary>
+        /// Treats a null barcode or a null barcode string as equal to anything, so such entries
+        /// keep no fixed place in a sort.
+        /// </summary>
+        public int Compare(WatcherService.Common.CustomBarcode x, WatcherService.Common.CustomBarcode y)
+        {
+            try
+            {
+                if ((x == null) || (y == null))
+                {
+                    return 0;
+                }
+
+                if ((x.BarcodeString == null) || (y.BarcodeString == null))
+                {
+                    return 0;
+                }
+
+                // Uses culture-sensitive string comparison, so order follows the current culture
+                // rather than ordinal code points.
+                return x.BarcodeString.CompareTo(y.BarcodeString);
+            }
+            catch (Exception)
+            {
+                // Any comparison failure is reported as equal instead of breaking the sort.
+                return 0;
+            }
+        }
+
+        #endregion
+    }
+}
