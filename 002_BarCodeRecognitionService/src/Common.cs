@@ -79,7 +79,7 @@ namespace BarCodeRecognitionService
             File.Move(sourceFullPath, destFilePath);
 
             // Call the external program
-            CallExternalErrorProgram(configData, sourceFullPath, destFilePath);
+            CallExternalErrorProgram(configData, destFilePath, sourceFullPath);
         }
 
         /// <summary>

@@ -8,11 +8,30 @@ namespace WatcherService.Common
 	{
 		public static void WriteSuccessLog(string message)
 		{
+			WriteSuccessLog(null, message);
+		}
+
+		public static void WriteSuccessLog(ConfigurationData configData, string message)
+		{
+			WriteLog("SuccessLog", configData, null, message);
+		}
+
+		public static void WriteErrorLog(ConfigurationData configData, string fileName, string message)
+		{
+			WriteLog("ErrorLog", configData, fileName ?? string.Empty, message);
+		}
+
+		/// <summary>
+		/// Writes an entry at the top of SuccessLog.xml or ErrorLog.xml; fileName is written only
+		/// where it is given.
+		/// </summary>
+		private static void WriteLog(string logName, ConfigurationData configData, string fileName, string message)
+		{
 			try
 			{
-				string configname = string.Empty;
+				string configname = configData == null ? string.Empty : configData.ConfigurationName;
 				string m_SuccessLogFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
-																@"\Keil IT\BarcodeOCR\SuccessLog.xml";
+																@"\Keil IT\BarcodeOCR\" + logName + ".xml";
 		
 
 				XmlDocument xmldoc = new XmlDocument();
@@ -20,7 +39,7 @@ namespace WatcherService.Common
 				if (!File.Exists(m_SuccessLogFile))
 				{
 					xmldoc.AppendChild(xmldoc.CreateProcessingInstruction(
-						"xml-stylesheet", "type='text/xsl' href='SuccessLogStyle.xsl'"));
+						"xml-stylesheet", "type='text/xsl' href='" + logName + "Style.xsl'"));
 					xmldoc.AppendChild(xmldoc.CreateElement("Details"));
 				}
 				else
@@ -44,6 +63,14 @@ namespace WatcherService.Common
 				dateTimeNode = xmldoc.CreateElement("ConfigurationName");
 				dateTimeNode.AppendChild(xmldoc.CreateCDataSection(configname));
 				detailNode.AppendChild(dateTimeNode);
+
+				//add the file name node
+				if (fileName != null)
+				{
+					dateTimeNode = xmldoc.CreateElement("FileName");
+					dateTimeNode.AppendChild(xmldoc.CreateCDataSection(fileName));
+					detailNode.AppendChild(dateTimeNode);
+				}
 
 				//add description node
 				dateTimeNode = xmldoc.CreateElement("Description");
