@@ -14,8 +14,6 @@ using PdfSharp.Pdf.IO;
 using WatcherService.Common;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace BarcodeOCR.Tests
 {
     /// <summary>
