@@ -1,8 +1,8 @@
 // Stand-in for the commercial licence system DeployLX.Licensing.v4, which no package registry
 // serves. It holds only the members that WatcherService.Common.LicenseHelper calls. Like a licence
 // server that cannot be reached, it always refuses: Validate throws NoLicenseException, ShowForm
-// throws SecureLicenseException, Deactivate returns false and ShowRegistrationForm returns null. It never issues a SecureLicense;
-// one exists only where a test constructs it itself.
+// throws SecureLicenseException, Deactivate returns false and ShowRegistrationForm returns null.
+// It never issues a SecureLicense; one exists only where a test constructs it itself.
 using System;
 using System.Collections.Generic;
 

@@ -35,6 +35,17 @@ namespace BarCodeRecognition.UI.Wizard
             return label;
         }
 
+        /// <summary>
+        /// A labelled text box in one row.
+        /// </summary>
+        protected TextBox addTextBox(string labelKey, int y)
+        {
+            addLabel(labelKey, 20, y + 2, 200);
+            TextBox textBox = new TextBox { Location = new Point(230, y), Size = new Size(400, 21) };
+            Controls.Add(textBox);
+            return textBox;
+        }
+
         protected CheckBox addCheckBox(string key, int x, int y, bool isChecked)
         {
             CheckBox checkBox = new CheckBox { Text = Helper.languageString(key), Location = new Point(x, y), Size = new Size(500, 20), Checked = isChecked };

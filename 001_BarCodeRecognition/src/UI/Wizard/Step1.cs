@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 using BarCodeRecognition.Classes;
 using WatcherService.Common;
@@ -15,9 +14,7 @@ namespace BarCodeRecognition.UI.Wizard
         public Step1(ConfigurationWindow main)
         {
             addHeader("Step1lblHeadline", "Step1lblDescription");
-            addLabel("Step1lblName", 20, 110, 200);
-            txtName = new TextBox { Location = new Point(230, 108), Size = new Size(400, 21) };
-            Controls.Add(txtName);
+            txtName = addTextBox("Step1lblName", 108);
         }
 
         public Step1(ConfigurationData existingData, ConfigurationWindow main) : this(main)

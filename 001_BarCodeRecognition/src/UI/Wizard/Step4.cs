@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 using BarCodeRecognition.Classes;
 using WatcherService.Common;
@@ -16,9 +15,7 @@ namespace BarCodeRecognition.UI.Wizard
         public Step4(ConfigurationWindow main)
         {
             addHeader("Step4lblHeadline", "Step4lblDescription");
-            addLabel("Step4lblFilter", 20, 110, 200);
-            txtFilter = new TextBox { Location = new Point(230, 108), Size = new Size(400, 21) };
-            Controls.Add(txtFilter);
+            txtFilter = addTextBox("Step4lblFilter", 108);
         }
 
         public Step4(ConfigurationData existingData, ConfigurationWindow main) : this(main)
