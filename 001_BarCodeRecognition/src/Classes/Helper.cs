@@ -27,11 +27,15 @@ namespace BarCodeRecognition.Classes {
                                                       @"\Keil IT\BarcodeOCR\Language.txt";
 
         /// <summary>
+        /// The language chosen at start; a new choice takes effect when the manager restarts.
+        /// </summary>
+        private static readonly CultureInfo culture = new CultureInfo(File.Exists(languageFile) ? File.ReadAllText(languageFile).Trim() : "de");
+
+        /// <summary>
         /// The UI text for the key in the chosen language; German serves where no other is held.
         /// </summary>
         public static string languageString(string key) {
-            string language = File.Exists(languageFile) ? File.ReadAllText(languageFile).Trim() : "de";
-            return strings.GetString(key, new CultureInfo(language));
+            return strings.GetString(key, culture);
         }
 
         public static void setNewLanguage(string language) {
