@@ -15,11 +15,6 @@ namespace BarCodeRecognition {
                 new Main(true);
                 return;
             }
-            // As on Windows, an error on the UI thread is shown with Ignore and Abort.
-            Application.ThreadException += (sender, e) => {
-                if(new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
-                    Application.Exit();
-            };
             Application.Run(new Main());
         }
     }

@@ -89,6 +89,7 @@ namespace BarCodeRecognition.UI
 
         private void InitializeComponent()
         {
+            SuspendLayout();
             pnlPage = new Panel { Location = new Point(0, 0), Size = new Size(866, 462) };
             btnBack = new Button { Location = new Point(540, 470), Size = new Size(100, 23), Text = Helper.languageString("wizardBack") };
             btnNext = new Button { Location = new Point(646, 470), Size = new Size(100, 23), Text = Helper.languageString("wizardNext") };
@@ -97,12 +98,15 @@ namespace BarCodeRecognition.UI
             btnNext.Click += btnNext_Click;
             btnFinish.Click += btnFinish_Click;
             Controls.AddRange(new Control[] { pnlPage, btnBack, btnNext, btnFinish });
+            AutoScaleDimensions = new SizeF(7F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(866, 505);
             Font = new Font("Verdana", 8.25F);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = Helper.languageString("wizardTitle");
+            ResumeLayout(false);
         }
     }
 }
