@@ -140,6 +140,7 @@ namespace DTKBarReader
         public void ReadFromFile(string fileName)
         {
             List<Barcode> found = new List<Barcode>();
+            ZXing.BarcodeReader reader = CreateReader();
             if (string.Equals(Path.GetExtension(fileName), ".pdf", StringComparison.OrdinalIgnoreCase))
             {
                 string folder = Path.Combine(Path.GetTempPath(), "dtk" + Guid.NewGuid().ToString("N"));
@@ -147,7 +148,7 @@ namespace DTKBarReader
                 try
                 {
                     foreach (KeyValuePair<int, string> page in RenderPdf(fileName, folder))
-                        found.AddRange(ReadImage(page.Value, page.Key));
+                        found.AddRange(ReadImage(reader, page.Value, page.Key));
                 }
                 finally
                 {
@@ -156,7 +157,7 @@ namespace DTKBarReader
             }
             else if (ScanPage <= 1)
             {
-                found.AddRange(ReadImage(fileName, 1));
+                found.AddRange(ReadImage(reader, fileName, 1));
             }
             Barcodes = found.ToArray();
         }
@@ -187,9 +188,11 @@ namespace DTKBarReader
             return pages;
         }
 
-        private List<Barcode> ReadImage(string imagePath, int page)
+        /// <summary>
+        /// A ZXing reader for the chosen barcode types, or null where none of them can be read.
+        /// </summary>
+        private ZXing.BarcodeReader CreateReader()
         {
-            List<Barcode> found = new List<Barcode>();
             List<BarcodeFormat> formats = new List<BarcodeFormat>();
             foreach (KeyValuePair<BarcodeTypeEnum, BarcodeFormat> format in Formats)
             {
@@ -197,11 +200,19 @@ namespace DTKBarReader
                     formats.Add(format.Value);
             }
             if (formats.Count == 0)
-                return found;
+                return null;
 
             ZXing.BarcodeReader reader = new ZXing.BarcodeReader { TryInverted = ImageInvert != 0 };
             reader.Options.PossibleFormats = formats;
             reader.Options.TryHarder = true;
+            return reader;
+        }
+
+        private List<Barcode> ReadImage(ZXing.BarcodeReader reader, string imagePath, int page)
+        {
+            List<Barcode> found = new List<Barcode>();
+            if (reader == null)
+                return found;
 
             using (FileStream stream = File.OpenRead(imagePath))
             using (Image image = Image.FromStream(stream))
