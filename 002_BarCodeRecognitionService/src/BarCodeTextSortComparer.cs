@@ -12,8 +12,7 @@ namespace BarCodeRecognitionService
         #region IComparer<CustomBarcode> Members
 
         /// <summary>
-        /// Treats a null barcode or a null barcode string as equal to anything, so such entries
-        /// keep no fixed place in a sort.
+        /// Sorts a null barcode first, then a barcode without string, then the strings.
         /// </summary>
         public int Compare(WatcherService.Common.CustomBarcode x, WatcherService.Common.CustomBarcode y)
         {
@@ -21,12 +20,12 @@ namespace BarCodeRecognitionService
             {
                 if ((x == null) || (y == null))
                 {
-                    return 0;
+                    return (x == null ? 0 : 1) - (y == null ? 0 : 1);
                 }
 
                 if ((x.BarcodeString == null) || (y.BarcodeString == null))
                 {
-                    return 0;
+                    return (x.BarcodeString == null ? 0 : 1) - (y.BarcodeString == null ? 0 : 1);
                 }
 
                 // Uses culture-sensitive string comparison, so order follows the current culture

@@ -316,9 +316,8 @@ namespace BarCodeRecognitionService
                 {
                     if (fileCheck.Exists)
                     {
-                        // Counts one attempt per successful open. The counter does not advance
-                        // while the open keeps throwing IOException, so a file that stays locked
-                        // is retried indefinitely.
+                        // Counts one attempt per open, whether it succeeds or the file is still
+                        // locked.
                         tryCount++;//if the file is corrupt with zero bytes data,the service was unable to read it for the first time
                         fileStream = fileCheck.OpenRead();
                         fileInUse = true;
@@ -331,16 +330,16 @@ namespace BarCodeRecognitionService
                         // caller.
                         throw new ApplicationException("The file does not exist in the path");
                     }
-                    Thread.Sleep(TimeSpan.FromSeconds(1));
-                    // Caps the wait at 30 counted attempts, about 30 seconds at one per second.
-                    if (tryCount >= 30)
-                    {
-                        fileInUse = true;
-                    }
                 }
                 catch (IOException)
                 {
                     // file is still locked, we will try again
+                }
+                Thread.Sleep(TimeSpan.FromSeconds(1));
+                // Caps the wait at 30 counted attempts, about 30 seconds at one per second.
+                if (tryCount >= 30)
+                {
+                    fileInUse = true;
                 }
             }
         }
@@ -431,11 +430,11 @@ namespace BarCodeRecognitionService
                             Arguments = "-result=success " + configData.SuccessText + "-source=\"" + sourceFile + "\" -destination=\"" + destinationPath + "\"",
                             CreateNoWindow = true,
                             FileName = configData.StartApplicationPath,
-                        });
+                        })?.Dispose();
                     }
                     else
                     {
-                        Process p = new Process();
+                        using Process p = new Process();
                         p.StartInfo.CreateNoWindow = true;
                         p.StartInfo.FileName = configData.StartApplicationPath;
                         p.StartInfo.Arguments = "-result=success " + configData.SuccessText + "-source=\"" + sourceFile + "\" -destination=\"" + destinationPath + "\"";
@@ -443,12 +442,9 @@ namespace BarCodeRecognitionService
                         p.StartInfo.RedirectStandardOutput = true;
                         p.StartInfo.UseShellExecute = false;
                         p.Start();
-                        // Blocks the worker until the program exits. Output is read only after
-                        // exit, so a program that fills its redirected output pipe can stall
-                        // before finishing.
-                        p.WaitForExit();
-                        p.StandardError.ReadToEnd();
-                        p.WaitForExit();
+                        // Blocks the worker until the program exits. Both redirected streams are
+                        // read while it runs, so a program that writes much output cannot stall.
+                        p.BeginErrorReadLine();
                         p.StandardOutput.ReadToEnd();
                         p.WaitForExit();
                     }
@@ -486,11 +482,11 @@ namespace BarCodeRecognitionService
                             Arguments = "-result=error " + configData.SuccessText + "-source=\"" + sourceFile + "\" -destination=\"" + destinationPath + "\"",
                             CreateNoWindow = true,
                             FileName = configData.StartApplicationPath,
-                        });
+                        })?.Dispose();
                     }
                     else
                     {
-                        Process p = new Process();
+                        using Process p = new Process();
                         p.StartInfo.CreateNoWindow = true;
                         p.StartInfo.FileName = configData.StartApplicationPath;
                         p.StartInfo.Arguments = "-result=error " + configData.SuccessText + "-source=\"" + sourceFile + "\" -destination=\"" + destinationPath + "\"";
@@ -498,9 +494,7 @@ namespace BarCodeRecognitionService
                         p.StartInfo.RedirectStandardOutput = true;
                         p.StartInfo.UseShellExecute = false;
                         p.Start();
-                        p.WaitForExit();
-                        p.StandardError.ReadToEnd();
-                        p.WaitForExit();
+                        p.BeginErrorReadLine();
                         p.StandardOutput.ReadToEnd();
                         p.WaitForExit();
                     }

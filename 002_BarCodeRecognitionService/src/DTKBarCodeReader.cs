@@ -132,11 +132,12 @@ namespace BarCodeRecognitionService
                     theApp.ThresholdMode = ThresholdModeEnum.tmFixed;
                     theApp.Threshold = configData.ReadThreshold;//use this setting to ensure fast speed
                 }
-                // Filters are reset here because the reader is shared. Sharp and Invert are not
-                // reset, so they carry over from earlier files.
+                // Filters are reset here because the reader is shared.
                 theApp.ImageDespeckle = 0;
                 theApp.ImageErode = 0;
                 theApp.ImageDilate = 0;
+                theApp.ImageSharp = 0;
+                theApp.ImageInvert = 0;
 
                 // Types that need the 2D license are skipped silently when the license check
                 // fails.

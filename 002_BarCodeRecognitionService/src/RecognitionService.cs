@@ -149,6 +149,9 @@ namespace BarCodeRecognitionService
             }
             catch (Exception e)
             {
+                // A failed load or setup is a startup error, so the stop thread shuts the service
+                // down.
+                stopService = true;
                 Logger.WriteErrorLog(null, string.Empty, e.Message);
             }
         }

@@ -1011,8 +1011,7 @@ namespace BarCodeRecognitionService
                 Logger.WriteSuccessLog(queueData.ConfigData, "BarCode read successfully. File : " + filePath + ",  BarCode : " + newFileName);
             }
             newFileName = Common.GetFileNameByAdvancedConfig(queueData.ConfigData, newFileName, Path.GetFileNameWithoutExtension(filePath));
-            // True means the target exists and may be replaced, or, in single-page mode, that no
-            // barcode text was found.
+            // True means the target exists and may be replaced.
             bool overWritenPreviousFile = ValidateBarCode(queueData.ConfigData, filePath, ref newFileName);
             string destinationFilePath = Path.Combine(queueData.ConfigData.DestinationFolderPath, newFileName) + Path.GetExtension(filePath);
             if (overWritenPreviousFile)
@@ -1046,11 +1045,12 @@ namespace BarCodeRecognitionService
 
             if (string.IsNullOrEmpty(newFileName))
             {
-                // In single-page mode without AdvancedSplit an empty name is not sent to the error
-                // folder here; the caller continues with it.
+                // In single-page mode without AdvancedSplit the file goes to the error folder as
+                // the first page without barcode, as CreateSplitDocument names such pages.
                 if (ConfigData.SplitSinglePages && !ConfigData.AdvancedSplit)
                 {
-                    return true;
+                    c.MoveFileToErrorFolder(documentPath, ConfigData, "No_Barcode_0");
+                    throw new ApplicationException("Unable to read barcode in file : " + documentPath);
                 }
                 else
                 {
@@ -1116,7 +1116,7 @@ namespace BarCodeRecognitionService
             // is dropped, so at most four remain after each call.
             if (Common.BarCodeReaderStatus.Count >= 5)
             {
-                Common.BarCodeReaderStatus.Remove(Common.BarCodeReaderStatus[Common.BarCodeReaderStatus.Count - 1]);
+                Common.BarCodeReaderStatus.RemoveAt(Common.BarCodeReaderStatus.Count - 1);
             }
 
             // Two consecutive reader failures (the newest two entries) trigger a service restart;

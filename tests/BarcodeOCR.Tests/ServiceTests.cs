@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using BarCodeRecognitionService;
 using WatcherService.Common;
 using Xunit;
@@ -18,6 +20,47 @@ namespace BarcodeOCR.Tests
 
             Assert.Contains("Could not validate license.", TestFiles.Log("ErrorLog.xml"));
             Assert.DoesNotContain("License validation was successful.", TestFiles.Log("SuccessLog.xml"));
+        }
+
+        [Fact]
+        public void ServiceWithoutConfigurationStopsItself()
+        {
+            TestFiles.ResetSettings();
+            Type service = typeof(SplitDocuments).Assembly.GetType("BarCodeRecognitionService.RecognitionService");
+            service.GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Activator.CreateInstance(service, true), new object[] { new string[0] });
+
+            Assert.Contains("There is no configuration set for BarcodeOCR", TestFiles.Log("ErrorLog.xml"));
+            // The stop thread waits two seconds, then asks the service controller, which Mono lacks.
+            for (int i = 0; i < 100 && !TestFiles.Log("ErrorLog.xml").Contains("Unable to Stop the service"); i++)
+                Thread.Sleep(100);
+            Assert.Contains("Unable to Stop the service", TestFiles.Log("ErrorLog.xml"));
+        }
+
+        [Fact]
+        public void LockedFileIsAwaitedForAtMostThirtyTries()
+        {
+            string file = TestFiles.Image(TestFiles.NewFolder(), "scan.png", null);
+            using (new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                Assert.True(TestFiles.EndsWithin(60, () => new Common().CheckFileWriteCompleted(file)));
+        }
+
+        [Fact]
+        public void ReaderStatusKeepsTheNewestFourEntries()
+        {
+            Common.BarCodeReaderStatus = new List<string> { "Success", "ShouldRestart", "Success", "Success" };
+            typeof(SplitDocuments).GetMethod("ValidateBarCodeReaderObjectStatus", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new SplitDocuments(), new object[] { false, new QueueData { ConfigData = TestFiles.NewConfiguration() } });
+
+            Assert.Equal(new[] { "Success", "Success", "ShouldRestart", "Success" }, Common.BarCodeReaderStatus);
+        }
+
+        [Fact]
+        public void BarcodesWithoutTextSortFirst()
+        {
+            CustomBarcode[] barcodes = { new CustomBarcode { BarcodeString = "B" }, new CustomBarcode(), new CustomBarcode { BarcodeString = "A" } };
+            Array.Sort(barcodes, new BarCodeTextSortComparer());
+
+            Assert.Equal(new[] { null, "A", "B" }, Array.ConvertAll(barcodes, b => b.BarcodeString));
         }
 
         [Fact]
@@ -95,6 +138,15 @@ namespace BarcodeOCR.Tests
             Assert.Equal(new[] { "A.pdf", "B.pdf" }, TestFiles.Names(config.DestinationFolderPath));
             Assert.Equal(new[] { "No_Barcode_0.pdf", "No_Barcode_2.pdf" }, TestFiles.Names(config.ErrorFolderPath));
             Assert.Equal(1, TestFiles.PageCount(Path.Combine(config.DestinationFolderPath, "B.pdf")));
+
+            config = TestFiles.NewConfiguration();
+            config.SplitSinglePages = true;
+            config.ReplaceInvalidCharacters = true;
+            config.ReplaceText = "";
+            TestFiles.Process(config, TestFiles.Image(config.WatcherFolderPath[0], "scan.png", "/"));
+
+            Assert.False(File.Exists(config.DestinationFolderPath + ".png"));
+            Assert.Equal(new[] { "No_Barcode_0.png" }, TestFiles.Names(config.ErrorFolderPath));
         }
 
         [Fact]
@@ -169,12 +221,13 @@ namespace BarcodeOCR.Tests
             config.StartApplication = true;
             config.StartApplicationPath = TestFiles.ArgumentRecorder(TestFiles.NewFolder(), output);
 
+            // The program writes more than a pipe holds; the service must not wait on it forever.
             string file = TestFiles.Image(config.WatcherFolderPath[0], "blank.png", null);
-            TestFiles.Process(config, file);
+            Assert.True(TestFiles.EndsWithin(30, () => TestFiles.Process(config, file)));
             Assert.Equal("-result=error -source=" + file + " -destination=" + Path.Combine(config.ErrorFolderPath, "No_Barcode_0.png"), File.ReadAllText(output).Trim());
 
             file = TestFiles.Image(config.WatcherFolderPath[0], "scan.png", "A");
-            TestFiles.Process(config, file);
+            Assert.True(TestFiles.EndsWithin(30, () => TestFiles.Process(config, file)));
             Assert.Equal("-result=success -source=" + file + " -destination=" + Path.Combine(config.DestinationFolderPath, "A.png"), File.ReadAllText(output).Trim());
         }
     }

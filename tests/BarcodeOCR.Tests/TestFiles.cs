@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using BarCodeRecognitionService;
 using DeployLX.Licensing.v4;
 using PdfSharp.Drawing;
@@ -153,11 +154,22 @@ namespace BarcodeOCR.Tests
             typeof(SplitDocuments).GetMethod("_splitDocumentsTimer_Elapsed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, new object[] { null, null });
         }
 
-        /// <summary>A shell script that writes the arguments it was started with to a file.</summary>
+        /// <summary>Whether the action ends within the seconds given; one that hangs is left running.</summary>
+        public static bool EndsWithin(int seconds, Action action)
+        {
+            Thread thread = new Thread(() => action()) { IsBackground = true };
+            thread.Start();
+            return thread.Join(TimeSpan.FromSeconds(seconds));
+        }
+
+        /// <summary>
+        /// A shell script that writes the arguments it was started with to a file, then more
+        /// output and errors than a pipe holds.
+        /// </summary>
         public static string ArgumentRecorder(string folder, string outputFile)
         {
             string script = Path.Combine(folder, "record.sh");
-            File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > '" + outputFile + "'\n");
+            File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > '" + outputFile + "'\nyes | head -c 300000\nyes | head -c 300000 >&2\n");
             System.Diagnostics.Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
             return script;
         }
