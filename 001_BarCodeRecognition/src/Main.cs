@@ -948,7 +948,13 @@ namespace BarCodeRecognition {
 
             Classes.Helper.ConfigDataList = new List<WatcherService.Common.ConfigurationData>();
             WatcherService.Common.ConfigurationReader _configReader = new WatcherService.Common.ConfigurationReader();
-            Classes.Helper.ConfigDataList = _configReader.LoadConfigurationData();
+            try {
+                Classes.Helper.ConfigDataList = _configReader.LoadConfigurationData();
+            } catch(Exception ex) {
+                // An unreadable configuration file is reported and left as it is; the list stays
+                // empty.
+                MessageBox.Show(ex.Message);
+            }
 
             if(Classes.Helper.ConfigDataList.Count > 0) {
                 foreach(WatcherService.Common.ConfigurationData _data in Classes.Helper.ConfigDataList) {

@@ -235,8 +235,10 @@ namespace WatcherService.Common
             }
             catch (Exception)
             {
+                // Thrown again: an empty list here would let add, edit and delete overwrite the
+                // stored configurations.
                 Logger.WriteSuccessLog("Unable to read the configuration file");
-                return new List<ConfigurationData>();
+                throw;
             }
             finally
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Security.Cryptography;
 
@@ -12,19 +13,17 @@ namespace WatcherService.Common
         {
             try
             {
-                //Instance of TripleDES Provider
-                TripleDESCryptoServiceProvider DES = new TripleDESCryptoServiceProvider();
-                //Instance of MD5 Provider
-                MD5CryptoServiceProvider MD5 = new MD5CryptoServiceProvider();
-
-
-                DES.Key = MD5.ComputeHash(Encoding.ASCII.GetBytes(CRYPT_KEY));
-                DES.Mode = CipherMode.ECB;
-
-                ICryptoTransform DESDecrypt = DES.CreateDecryptor();
-                //Convert Base64 String To Byte Array
+                //Instance of AES Provider
+                Aes AES = Aes.Create();
+                //Convert Base64 String To Byte Array: salt, IV, then the encrypted value
                 var Buffer = Convert.FromBase64String(strValue);
-                return Encoding.ASCII.GetString(DESDecrypt.TransformFinalBlock(Buffer, 0, Buffer.Length));
+                //Key derived with PBKDF2 from the salt the value was encrypted with
+                AES.Key = new Rfc2898DeriveBytes(CRYPT_KEY, Buffer.Take(16).ToArray(), 10000, HashAlgorithmName.SHA256).GetBytes(32);
+                AES.IV = Buffer.Skip(16).Take(16).ToArray();
+                AES.Mode = CipherMode.CBC;
+
+                ICryptoTransform AESDecrypt = AES.CreateDecryptor();
+                return Encoding.UTF8.GetString(AESDecrypt.TransformFinalBlock(Buffer, 32, Buffer.Length - 32));
 
             }
             catch
@@ -37,20 +36,18 @@ namespace WatcherService.Common
         {
             try
             {
-                //Instance of TripleDES Provider
-                TripleDESCryptoServiceProvider DES = new TripleDESCryptoServiceProvider();
-                //Instance of MD5 Provider
-                MD5CryptoServiceProvider MD5 = new MD5CryptoServiceProvider();
+                //Instance of AES Provider, with a new random IV
+                Aes AES = Aes.Create();
+                //Key derived with PBKDF2 from a new random salt
+                Rfc2898DeriveBytes PBKDF2 = new Rfc2898DeriveBytes(CRYPT_KEY, 16, 10000, HashAlgorithmName.SHA256);
+                AES.Key = PBKDF2.GetBytes(32);
+                AES.Mode = CipherMode.CBC;
 
-
-                DES.Key = MD5.ComputeHash(Encoding.ASCII.GetBytes(CRYPT_KEY));
-                DES.Mode = CipherMode.ECB;
-
-                ICryptoTransform DESEncrypt = DES.CreateEncryptor();
+                ICryptoTransform AESEncrypt = AES.CreateEncryptor();
                 //Convert String To Byte Array
-                var Buffer = Encoding.ASCII.GetBytes(strValue);
-                //Convert Encrypted Value To Base64 Encoding And Return
-                return Convert.ToBase64String(DESEncrypt.TransformFinalBlock(Buffer, 0, Buffer.Length));
+                var Buffer = Encoding.UTF8.GetBytes(strValue);
+                //Convert Salt, IV And Encrypted Value To Base64 Encoding And Return
+                return Convert.ToBase64String(PBKDF2.Salt.Concat(AES.IV).Concat(AESEncrypt.TransformFinalBlock(Buffer, 0, Buffer.Length)).ToArray());
             }
             catch (Exception)
             {

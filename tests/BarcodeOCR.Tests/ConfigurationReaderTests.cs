@@ -60,6 +60,25 @@ namespace BarcodeOCR.Tests
             Assert.Equal("There is no such configuration to edit.", Assert.Throws<ApplicationException>(() => reader.EditConfigurationData(unsaved)).Message);
             Assert.Equal("The configuration data is not valid.", Assert.Throws<ApplicationException>(() => reader.DeleteConfigurationData(Guid.Empty)).Message);
             Assert.Equal("There is no such configuration to delete.", Assert.Throws<ApplicationException>(() => reader.DeleteConfigurationData(Guid.NewGuid())).Message);
+
+            reader.AddConfigurationData(TestFiles.NewConfiguration("Kept"));
+            string file = Path.Combine(TestFiles.SettingsFolder, "AnalyserConfig.xml");
+            File.WriteAllText(file, File.ReadAllText(file).Substring(0, 200));
+            string damaged = File.ReadAllText(file);
+            Assert.ThrowsAny<Exception>(() => reader.AddConfigurationData(TestFiles.NewConfiguration("New")));
+            Assert.Equal(damaged, File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void EncryptedValuesComeBackWholeAndHideRepeatedText()
+        {
+            string value = "Grüße aus Köln " + new string('x', 64);
+            string encrypted = Encryption.Encrypt(value);
+
+            Assert.Equal(value, Encryption.DeCrypt(encrypted));
+            Assert.NotEqual(encrypted, Encryption.Encrypt(value));
+            byte[] bytes = Convert.FromBase64String(encrypted);
+            Assert.NotEqual(Convert.ToBase64String(bytes, bytes.Length - 32, 8), Convert.ToBase64String(bytes, bytes.Length - 24, 8));
         }
     }
 }

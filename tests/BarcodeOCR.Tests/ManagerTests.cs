@@ -209,6 +209,20 @@ namespace BarcodeOCR.Tests
         }
 
         [Fact]
+        public void UnreadableConfigurationFileIsReportedAndKept()
+        {
+            string file = Path.Combine(TestFiles.SettingsFolder, "AnalyserConfig.xml");
+            File.WriteAllText(file, "damaged");
+            List<string> said = new List<string>();
+            Ui.AnswerMessageBox(said);
+            Ui.Call(main, "LoadConfiguration");
+
+            Assert.Single(said);
+            Assert.Empty(List.Items);
+            Assert.Equal("damaged", File.ReadAllText(file));
+        }
+
+        [Fact]
         public void LogsAreShownEntryByEntry()
         {
             ConfigurationData config = TestFiles.NewConfiguration("Invoices");
