@@ -864,9 +864,9 @@ namespace BarCodeRecognition {
         private void Main_Paint(object sender, PaintEventArgs e) {
 
             // The gradient runs vertically from the top edge down to a point as far below it as
-            // the form is wide, going from light grey to darker grey. The brush is created on
-            // every repaint.
-            LinearGradientBrush _gbrush = new LinearGradientBrush(new Point(0, 0), new Point(0, this.Width), Color.FromArgb(255, 236, 236, 236), Color.FromArgb(255, 206, 206, 206));
+            // the form is wide, going from light grey to darker grey. The brush is created and
+            // disposed on every repaint.
+            using LinearGradientBrush _gbrush = new LinearGradientBrush(new Point(0, 0), new Point(0, this.Width), Color.FromArgb(255, 236, 236, 236), Color.FromArgb(255, 206, 206, 206));
             e.Graphics.FillRectangle(_gbrush, this.ClientRectangle);
 
         }
@@ -935,6 +935,7 @@ namespace BarCodeRecognition {
                     RestartService();
                 }
             } catch(Exception ex) {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -974,13 +975,14 @@ namespace BarCodeRecognition {
         #region Timer & Service Check
 
         /// <summary>
-        /// Runs every 500 ms on the UI thread. A new controller is built each tick, so the status
-        /// read is current. Stopped and Running set label, caption and icon. Transitional states
-        /// change only the icon and leave the previous label and caption in place.
+        /// Runs every 500 ms on the UI thread. A new controller is built and disposed each tick, so
+        /// the status read is current. Stopped and Running set label, caption and icon.
+        /// Transitional states change only the icon and leave the previous label and caption in
+        /// place.
         /// </summary>
         private void ServiceCheck_Tick(object sender, EventArgs e) {
             try {
-                ServiceController ctl = new ServiceController(_serviceName);
+                using ServiceController ctl = new ServiceController(_serviceName);
                 switch (ctl.Status) {
                     case ServiceControllerStatus.Stopped:
                         lblServiceState.Text = Classes.Helper.languageString("lblServiceStateStopped");
@@ -1013,7 +1015,7 @@ namespace BarCodeRecognition {
             string userfile = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Keil IT\BarcodeOCR\ErrorLog.xml";
             FileInfo errfi = new FileInfo(userfile);
             if(!File.Exists(userfile) || !xmlLoadCheck(userfile)) {
-                MessageBox.Show(Classes.Helper.languageString("mainLogFileEmptyHeader"), Classes.Helper.languageString("mainLogFileEmpty"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Classes.Helper.languageString("mainLogFileEmpty"), Classes.Helper.languageString("mainLogFileEmptyHeader"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             frmLog _f = new frmLog("ErrorLog.xml");
@@ -1038,7 +1040,7 @@ namespace BarCodeRecognition {
         private void erfolgslogToolStripMenuItem_Click(object sender, EventArgs e) {
             string userfile = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Keil IT\BarcodeOCR\SuccessLog.xml";
             if(!File.Exists(userfile) || !xmlLoadCheck(userfile)) {
-                MessageBox.Show(Classes.Helper.languageString("mainLogFileEmptyHeader"), Classes.Helper.languageString("mainLogFileEmpty"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Classes.Helper.languageString("mainLogFileEmpty"), Classes.Helper.languageString("mainLogFileEmptyHeader"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             frmLog _f = new frmLog("SuccessLog.xml");
@@ -1051,15 +1053,20 @@ namespace BarCodeRecognition {
         private void logfilesLöschenToolStripMenuItem_Click(object sender, EventArgs e) {
             DialogResult action = MessageBox.Show(this, Classes.Helper.languageString("deleteLogfilesMessage"), Classes.Helper.languageString("deleteLogfilesMessageHeader"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if(action == DialogResult.Yes) {
-                string userfile = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Keil IT\BarcodeOCR\";
-                StopService();
-                // Log files are deleted only after the service has stopped, so it does not hold
-                // them open. The service is started again afterwards.
-                _docWatchServiceController.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromMilliseconds(5000));
-                File.Delete(userfile + @"SuccessLog.xml");
-                File.Delete(userfile + @"ErrorLog.xml");
-                StartService();
-                MessageBox.Show(Classes.Helper.languageString("mainLogFileDeleteHeader"), Classes.Helper.languageString("mainLogFileDelete"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                try {
+                    string userfile = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Keil IT\BarcodeOCR\";
+                    StopService();
+                    // Log files are deleted only after the service has stopped, so it does not hold
+                    // them open. The service is started again afterwards. A service that does not
+                    // stop is reported and its logs are kept.
+                    _docWatchServiceController.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromMilliseconds(5000));
+                    File.Delete(userfile + @"SuccessLog.xml");
+                    File.Delete(userfile + @"ErrorLog.xml");
+                    StartService();
+                    MessageBox.Show(Classes.Helper.languageString("mainLogFileDelete"), Classes.Helper.languageString("mainLogFileDeleteHeader"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                } catch(Exception ex) {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
         #endregion
@@ -1120,15 +1127,19 @@ namespace BarCodeRecognition {
                         return;
                     }
 
-                    // The whole settings folder is removed before the archive is unpacked. If
-                    // unpacking fails, the earlier contents are already gone.
-                    Directory.Delete(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Keil IT\BarcodeOCR\", true);
-                    Directory.CreateDirectory(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Keil IT\BarcodeOCR\");
-                    Classes.Helper.unpackZip(_open.FileName, Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Keil IT\BarcodeOCR\");
+                    // The archive is unpacked beside the settings folder first, so a damaged archive
+                    // leaves the settings as they are. The service holds the log files open, so it
+                    // is stopped while the whole settings folder is replaced, then started again.
+                    string _settingsFolder = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Keil IT\BarcodeOCR";
+                    Classes.Helper.unpackZip(_open.FileName, _settingsFolder + ".import");
+                    StopService();
+                    Directory.Delete(_settingsFolder, true);
+                    Directory.Move(_settingsFolder + ".import", _settingsFolder);
 
                     LoadConfiguration();
+                    StartService();
                 } catch(Exception ex) {
-                    throw ex;
+                    MessageBox.Show(ex.Message);
                 }
             }
         }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.ServiceProcess;
 using System.Windows.Forms;
 using BarCodeRecognition;
 using BarCodeRecognition.Classes;
@@ -26,6 +28,8 @@ namespace BarcodeOCR.Tests
             TestFiles.ResetSettings();
             Helper.lic = TestFiles.LicensedHelper();
             main = new Main();
+            // Main_Load makes the service controller after the licence check.
+            typeof(Main).GetField("_docWatchServiceController", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, new ServiceController("BarcodeOCR"));
             // The list's handle exists once the window shows; its selection needs it.
             GC.KeepAlive(List.Handle);
         }
@@ -109,6 +113,10 @@ namespace BarcodeOCR.Tests
             second.PrependText = "X_";
             second.SkipBarcodePages = true;
             second.Orientation.Add("Right");
+            second.TresholdEnabled = true;
+            second.Treshold = 100;
+            second.TresholdCount = 4;
+            second.TresholdStep = 10;
             reader.AddConfigurationData(second);
             Ui.Call(main, "LoadConfiguration");
             List.Items[1].Selected = true;
@@ -121,6 +129,12 @@ namespace BarcodeOCR.Tests
                 shownFilter = Ui.Field<TextBox>(pages[3], "txtFilter").Text;
                 Ui.Field<TextBox>(pages[0], "txtName").Text = "Second edited";
                 Next(window, 7);
+                Ui.Field<CheckBox>(pages[7], "cbInvert").Checked = true;
+                Ui.Call(pages[7], "pictureBox1_Click", null, EventArgs.Empty);
+                Ui.Call(pages[7], "pictureBox1_Click", null, EventArgs.Empty);
+                Ui.Field<CheckBox>(pages[7], "cbInvert").Checked = false;
+                Ui.Field<CheckBox>(pages[7], "cbSharp").Checked = true;
+                Ui.Field<NumericUpDown>(pages[7], "nudFileProcessStartTime").Value = 2.6m;
                 Ui.Field<Button>(window, "btnFinish").PerformClick();
             });
             Ui.Call(main, "btnEditConfiguration_Click", null, EventArgs.Empty);
@@ -135,8 +149,10 @@ namespace BarcodeOCR.Tests
             Assert.Equal("PO*", edited.Filter);
             Assert.Equal("X_", edited.PrependText);
             Assert.True(edited.SkipBarcodePages);
-            Assert.Equal(new[] { "Code128" }, edited.BarCodeType.Cast<string>());
+            Assert.Equal(new[] { "Code128", "Sharp" }, edited.BarCodeType.Cast<string>());
             Assert.Equal(new[] { "Up", "Right" }, edited.Orientation.Cast<string>());
+            Assert.Equal(new[] { 100, 4, 10 }, new[] { edited.Treshold, edited.TresholdCount, edited.TresholdStep });
+            Assert.Equal(3, edited.FileProcessStartTime);
         }
 
         [Fact]
@@ -251,6 +267,19 @@ namespace BarcodeOCR.Tests
         }
 
         [Fact]
+        public void LogsAreKeptWhenTheServiceDoesNotStop()
+        {
+            Logger.WriteErrorLog(null, "/in/scan.pdf", "Unable to read barcode");
+            List<string> said = new List<string>();
+            Ui.AnswerMessageBox(said, "Yes", "OK");
+            Ui.Call(main, "logfilesLöschenToolStripMenuItem_Click", null, EventArgs.Empty);
+
+            // Mono's service controller throws where Windows would time out.
+            Assert.Equal(": " + new NotImplementedException().Message, said[1]);
+            Assert.Contains("Unable to read barcode", TestFiles.Log("ErrorLog.xml"));
+        }
+
+        [Fact]
         public void SettingsAreExportedAndImported()
         {
             ConfigurationData config = TestFiles.NewConfiguration("Exported");
@@ -260,13 +289,23 @@ namespace BarcodeOCR.Tests
             Ui.Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.True(File.Exists(zip));
 
-            reader.DeleteConfigurationData(config.ConfigurationGuid);
+            string damaged = Path.Combine(TestFiles.NewFolder(), "damaged.zip");
+            File.WriteAllText(damaged, "not an archive");
             List<string> said = new List<string>();
+            Ui.AnswerFileDialog(damaged);
+            Ui.AnswerMessageBox(said, "Yes", "OK");
+            Ui.Call(main, "importToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(2, said.Count);
+            Assert.Equal(new[] { "Exported" }, reader.LoadConfigurationData().Select(c => c.ConfigurationName));
+
+            reader.DeleteConfigurationData(config.ConfigurationGuid);
+            said.Clear();
             Ui.AnswerFileDialog(zip);
-            Ui.AnswerMessageBox(said, "Yes");
+            Ui.AnswerMessageBox(said, "Yes", "OK");
             Ui.Call(main, "importToolStripMenuItem_Click", null, EventArgs.Empty);
 
-            Assert.Single(said);
+            // The service is started again after the import; Mono's service controller throws.
+            Assert.Equal(": " + new NotImplementedException().Message, said[1]);
             Assert.Equal(new[] { "Exported" }, reader.LoadConfigurationData().Select(c => c.ConfigurationName));
             Assert.Equal(new[] { "Exported" }, List.Items.Cast<ListViewItem>().Select(i => i.Text));
         }

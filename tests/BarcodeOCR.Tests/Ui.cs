@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -50,13 +51,18 @@ namespace BarcodeOCR.Tests
             waiting.Clear();
         }
 
-        /// <summary>Notes a message box's caption and text, then presses its button.</summary>
-        public static void AnswerMessageBox(List<string> said, string button = "OK")
+        /// <summary>
+        /// Notes a message box's caption and text, then presses its button; with several buttons,
+        /// the boxes that follow are answered in turn.
+        /// </summary>
+        public static void AnswerMessageBox(List<string> said, params string[] buttons)
         {
             Answer(form => form.GetType().Name == "MessageBoxForm", form =>
             {
                 said.Add(form.Text + ": " + Field<string>(form, "msgbox_text"));
-                Click(form, button);
+                if (buttons.Length > 1)
+                    AnswerMessageBox(said, buttons.Skip(1).ToArray());
+                Click(form, buttons.Length > 0 ? buttons[0] : "OK");
             });
         }
 

@@ -926,8 +926,12 @@ namespace BarCodeRecognition.UI.Wizard
 
             // Items are replaced by position, so the designer list must keep exactly two entries
             // with automatic first and manual second, matching the index checks elsewhere.
+            // Replacing the selected item selects it again; the handler is detached meanwhile so
+            // it does not overwrite the stored level, count and step.
+            cbTreshold.SelectedIndexChanged -= cbTreshold_SelectedIndexChanged;
             cbTreshold.Items[0] = Helper.languageString("Step8cbTresholdItem1");
             cbTreshold.Items[1] = Helper.languageString("Step8cbTresholdItem2");
+            cbTreshold.SelectedIndexChanged += cbTreshold_SelectedIndexChanged;
 
             lblStep1.Text = Helper.languageString("wizardNode1");
             lblStep2.Text = Helper.languageString("wizardNode2");
@@ -947,9 +951,9 @@ namespace BarCodeRecognition.UI.Wizard
         {
             Helper.newConfiguration.PDFRenderText = this.cbRenderText.Checked;
             Helper.newConfiguration.StartApplication = cbLaunchApp.Checked;
-            // The control has no decimal places and a range of 0 to 3600, so Value.ToString() is a
-            // plain integer string, for example 30m becomes "30" and parses to 30 seconds.
-            Helper.newConfiguration.FileProcessStartTime=int.Parse(nudFileProcessStartTime.Value.ToString());
+            // The control shows no decimal places and has a range of 0 to 3600; a typed fraction is
+            // rounded as the control shows it, for example 2.6 becomes 3 seconds.
+            Helper.newConfiguration.FileProcessStartTime=(int)Math.Round(nudFileProcessStartTime.Value, MidpointRounding.AwayFromZero);
 
             // If the box is ticked but the path does not point to an existing file, launching is
             // switched off and the path cleared rather than blocking the page, because this method
@@ -1004,7 +1008,12 @@ namespace BarCodeRecognition.UI.Wizard
             }
 
             // The order of these checks sets the order in which filter names are added to
-            // BarCodeType.
+            // BarCodeType. Names from an earlier validation or the loaded configuration are
+            // removed first, so each ticked filter stands once and an unticked one is dropped.
+            foreach (string filter in new[] { "Despeckle", "Dilate", "Sharp", "Invert", "Erode" })
+                while (Helper.newConfiguration.BarCodeType.Contains(filter))
+                    Helper.newConfiguration.BarCodeType.Remove(filter);
+
             if (cbDespackle.Checked)
                 Helper.newConfiguration.BarCodeType.Add("Despeckle");
 
@@ -1176,7 +1185,7 @@ namespace BarCodeRecognition.UI.Wizard
 
         private void btnSearchApp_Click(object sender, EventArgs e)
         {
-            OpenFileDialog input = new OpenFileDialog();
+            using OpenFileDialog input = new OpenFileDialog();
             input.Filter = Helper.languageString("Step8openFileAppFilter");
             input.Title = Helper.languageString("Step8openFileAppTitle");
             // When the dialog is cancelled FileName stays empty, and the check below leaves the
