@@ -512,7 +512,7 @@ namespace BarCodeRecognition {
             this.btnServiceStartStop.TabIndex = 5;
             this.btnServiceStartStop.Text = "   Start Service";
             this.btnServiceStartStop.UseVisualStyleBackColor = true;
-            this.btnServiceStartStop.Click += new System.EventHandler(this.button1_Click);
+            this.btnServiceStartStop.Click += new System.EventHandler(this.btnServiceStartStop_Click);
             // 
             // pServiceStatus
             // 
@@ -603,12 +603,12 @@ namespace BarCodeRecognition {
         /// <summary>
         /// Load Main but don't show
         /// </summary>
-        public Main(bool visible) {
+        public Main(bool uninstall) {
             // When the flag is true, the form is made invisible, the licence is uninstalled and
-            // the application exits. The flag does not make the form visible.
+            // the application exits.
             try {
                 InitializeComponent();
-                if(visible) {
+                if(uninstall) {
                     this.Opacity = 0;
                     ShowInTaskbar = false;
                     Classes.Helper.lic.Uninstall();
@@ -702,17 +702,17 @@ namespace BarCodeRecognition {
 
                 // Both log files live in this shared application-data folder. The same folder is
                 // exported, wiped on import and used by the log viewers.
-                string userfile = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Keil IT\BarcodeOCR\"; ;
+                string userfile = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Keil IT\BarcodeOCR\";
 
-                FileInfo errfi = new FileInfo(userfile + @"SuccessLog.xml");
+                FileInfo logInfo = new FileInfo(userfile + @"SuccessLog.xml");
                 // Integer division truncates to whole megabytes. A file of 52,428,800 bytes is
                 // exactly 50 and is kept. A file of 53,477,376 bytes is 51 and is deleted.
                 // Anything under 51 MB always survives.
-                if(errfi.Exists && (errfi.Length / 1024 / 1024) > logsize) {
+                if(logInfo.Exists && (logInfo.Length / 1024 / 1024) > logsize) {
                     File.Delete(userfile + @"SuccessLog.xml");
                 }
-                errfi = new FileInfo(userfile + @"ErrorLog.xml");
-                if(errfi.Exists && (errfi.Length / 1024 / 1024) > logsize) {
+                logInfo = new FileInfo(userfile + @"ErrorLog.xml");
+                if(logInfo.Exists && (logInfo.Length / 1024 / 1024) > logsize) {
                     File.Delete(userfile + @"ErrorLog.xml");
                 }
 
@@ -774,7 +774,6 @@ namespace BarCodeRecognition {
         /// configuration with no watcher paths passes.
         /// </summary>
         private bool ValidateWatcherFolderPaths() {
-            ConfigDataList = new List<WatcherService.Common.ConfigurationData>();
             WatcherService.Common.ConfigurationReader _configReader = new WatcherService.Common.ConfigurationReader();
             ConfigDataList = _configReader.LoadConfigurationData();
 
@@ -871,7 +870,7 @@ namespace BarCodeRecognition {
 
         }
 
-        private void button1_Click(object sender, EventArgs e) {
+        private void btnServiceStartStop_Click(object sender, EventArgs e) {
             // The branch is chosen by comparing the button caption with a language string. That
             // caption is set only by the status timer, so until the first tick the designer
             // caption decides which branch runs.
@@ -910,7 +909,6 @@ namespace BarCodeRecognition {
                 // With no selection, SelectedItems[0] throws and the catch ends the handler. The
                 // button is disabled in that case anyway.
                 if(lvConfigurations.SelectedItems[0] != null) {
-                    WatcherService.Common.ConfigurationReader _confReader = new WatcherService.Common.ConfigurationReader();
                     // Matches against the reader's static list, which LoadConfiguration refreshes.
                     // The service is restarted even when the dialog was cancelled.
                     foreach(WatcherService.Common.ConfigurationData _configData in WatcherService.Common.ConfigurationReader.ConfigDataList) {
@@ -1013,7 +1011,6 @@ namespace BarCodeRecognition {
 
         private void fehlerlogToolStripMenuItem_Click(object sender, EventArgs e) {
             string userfile = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Keil IT\BarcodeOCR\ErrorLog.xml";
-            FileInfo errfi = new FileInfo(userfile);
             if(!File.Exists(userfile) || !xmlLoadCheck(userfile)) {
                 MessageBox.Show(Classes.Helper.languageString("mainLogFileEmpty"), Classes.Helper.languageString("mainLogFileEmptyHeader"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -1167,8 +1164,8 @@ namespace BarCodeRecognition {
 
         private void lvConfigurations_SelectedIndexChanged(object sender, EventArgs e) {
             // Edit and delete require a selection because both read SelectedItems[0].
-            btnDeleteConfiguration.Enabled = (lvConfigurations.SelectedItems.Count > 0 ? true : false);
-            btnEditConfiguration.Enabled = (lvConfigurations.SelectedItems.Count > 0 ? true : false);
+            btnDeleteConfiguration.Enabled = lvConfigurations.SelectedItems.Count > 0;
+            btnEditConfiguration.Enabled = lvConfigurations.SelectedItems.Count > 0;
         }
 
         private void benutzeraccountToolStripMenuItem_Click(object sender, EventArgs e) {
