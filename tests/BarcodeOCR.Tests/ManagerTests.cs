@@ -79,8 +79,8 @@ namespace BarcodeOCR.Tests
                 Next(window, 1);
                 Ui.Field<CheckBox>(pages[5], "cbAdvancedSplit").Checked = true;
                 Next(window, 1);
-                Ui.Field<CheckBox>(pages[6], "cbPretend").Checked = true;
-                Ui.Field<TextBox>(pages[6], "txtPretend").Text = "%YEAR%_";
+                Ui.Field<CheckBox>(pages[6], "cbPrepend").Checked = true;
+                Ui.Field<TextBox>(pages[6], "txtPrepend").Text = "%YEAR%_";
                 Next(window, 1);
                 Ui.Field<Button>(window, "btnFinish").PerformClick();
             });

@@ -228,10 +228,10 @@ namespace BarCodeRecognition.UI.Wizard
 			// Yes.
 			if (lvFolderToWatch.SelectedItems.Count > 0)
 			{
-				DialogResult reuslt = MessageBox.Show(Classes.Helper.languageString("Step2DeleteSelectedFolders"), Classes.Helper.languageString("Step2DeleteSelectedFoldersConfirm"),
+				DialogResult result = MessageBox.Show(Classes.Helper.languageString("Step2DeleteSelectedFolders"), Classes.Helper.languageString("Step2DeleteSelectedFoldersConfirm"),
 													  MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-				if (reuslt == DialogResult.Yes)
+				if (result == DialogResult.Yes)
 				{
 					foreach (ListViewItem listViewItem in lvFolderToWatch.SelectedItems)
 					{
@@ -351,9 +351,9 @@ namespace BarCodeRecognition.UI.Wizard
 				// Paths are trimmed, lower-cased and given exactly one trailing backslash, so
 				// "C:\Scan" and "c:\scan\" both become "c:\scan\". The ending backslash also keeps
 				// "c:\scan\" from matching "c:\scanner\".
-				string comparisonDestinationTarget = txtDestinationFolder.Text.Trim().ToLower().TrimEnd('\\') + "\\" ?? string.Empty;
-				string comparisonErrorTarget = txtErrorFolder.Text.Trim().ToLower().TrimEnd('\\') + "\\" ?? string.Empty;
-				string comparisonSourceTarget = srcListViewItem.Text.ToLower().TrimEnd('\\') + "\\" ?? string.Empty;
+				string comparisonDestinationTarget = txtDestinationFolder.Text.Trim().ToLower().TrimEnd('\\') + "\\";
+				string comparisonErrorTarget = txtErrorFolder.Text.Trim().ToLower().TrimEnd('\\') + "\\";
+				string comparisonSourceTarget = srcListViewItem.Text.ToLower().TrimEnd('\\') + "\\";
 
 				if (!String.IsNullOrEmpty(comparisonDestinationTarget) || comparisonDestinationTarget == "\\")
 				{
@@ -387,7 +387,7 @@ namespace BarCodeRecognition.UI.Wizard
 						{
 							// The same normalization as the source path, so the two compare equal
 							// regardless of case and trailing backslash.
-							string comparisonTarget = watcherFolderPath.ToLower().TrimEnd('\\') + "\\" ?? string.Empty;
+							string comparisonTarget = watcherFolderPath.ToLower().TrimEnd('\\') + "\\";
 
 							if (comparisonTarget == comparisonSourceTarget)
 							{

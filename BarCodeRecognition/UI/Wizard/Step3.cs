@@ -118,7 +118,7 @@ namespace BarCodeRecognition.UI.Wizard
       }
     }
 
-    public override bool validateStep  ()
+    public override bool validateStep()
     {
       Helper.newConfiguration.BarCodeType.Clear();
       if (cbCode11.Checked)

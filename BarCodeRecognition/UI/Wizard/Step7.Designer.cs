@@ -46,13 +46,13 @@ namespace BarCodeRecognition.UI.Wizard
         private System.Windows.Forms.Label lblStep7;
         private System.Windows.Forms.Panel pRenamingOption;
         private System.Windows.Forms.Label lblPrependAppendDesc;
-        private System.Windows.Forms.TextBox txtPretend;
+        private System.Windows.Forms.TextBox txtPrepend;
         private System.Windows.Forms.TextBox txtAppend;
         private System.Windows.Forms.CheckBox cbAppend;
-        private System.Windows.Forms.CheckBox cbPretend;
+        private System.Windows.Forms.CheckBox cbPrepend;
         private System.Windows.Forms.Panel panel5;
         private System.Windows.Forms.RadioButton cbDupTargetID;
-        private System.Windows.Forms.RadioButton cbOverwriteDubTarget;
+        private System.Windows.Forms.RadioButton cbOverwriteDupTarget;
         private System.Windows.Forms.RadioButton cbMoveDupToError;
         private System.Windows.Forms.TextBox txtReplaceInvalidCharacters;
         private BarCodeRecognition.Controls.HLine hLine5;
@@ -93,19 +93,19 @@ namespace BarCodeRecognition.UI.Wizard
             this.gbConflictsOutFolder = new System.Windows.Forms.GroupBox();
             this.cbDupTargetID = new System.Windows.Forms.RadioButton();
             this.cbMoveDupToError = new System.Windows.Forms.RadioButton();
-            this.cbOverwriteDubTarget = new System.Windows.Forms.RadioButton();
+            this.cbOverwriteDupTarget = new System.Windows.Forms.RadioButton();
             this.panel8 = new System.Windows.Forms.Panel();
             this.rbUseBarcodeName = new System.Windows.Forms.RadioButton();
             this.rbUseOldName = new System.Windows.Forms.RadioButton();
             this.pRenamingOption = new System.Windows.Forms.Panel();
             this.lblPrependAppendDesc = new System.Windows.Forms.Label();
-            this.txtPretend = new System.Windows.Forms.TextBox();
+            this.txtPrepend = new System.Windows.Forms.TextBox();
             this.txtReplaceInvalidCharacters = new System.Windows.Forms.TextBox();
             this.txtAppend = new System.Windows.Forms.TextBox();
             this.hLine5 = new BarCodeRecognition.Controls.HLine();
             this.cbReplaceInvalidCharacters = new System.Windows.Forms.CheckBox();
             this.cbAppend = new System.Windows.Forms.CheckBox();
-            this.cbPretend = new System.Windows.Forms.CheckBox();
+            this.cbPrepend = new System.Windows.Forms.CheckBox();
             this.lblRenameOptions = new System.Windows.Forms.Label();
             this.lblStep7 = new System.Windows.Forms.Label();
             this.hLine4 = new BarCodeRecognition.Controls.HLine();
@@ -219,7 +219,7 @@ namespace BarCodeRecognition.UI.Wizard
             // 
             this.gbConflictsOutFolder.Controls.Add(this.cbDupTargetID);
             this.gbConflictsOutFolder.Controls.Add(this.cbMoveDupToError);
-            this.gbConflictsOutFolder.Controls.Add(this.cbOverwriteDubTarget);
+            this.gbConflictsOutFolder.Controls.Add(this.cbOverwriteDupTarget);
             this.gbConflictsOutFolder.Location = new System.Drawing.Point(22, 269);
             this.gbConflictsOutFolder.Name = "gbConflictsOutFolder";
             this.gbConflictsOutFolder.Size = new System.Drawing.Size(444, 93);
@@ -248,15 +248,15 @@ namespace BarCodeRecognition.UI.Wizard
             this.cbMoveDupToError.Text = "Duplikate werden in Fehlerordner verschoben";
             this.cbMoveDupToError.UseVisualStyleBackColor = true;
             // 
-            // cbOverwriteDubTarget
+            // cbOverwriteDupTarget
             // 
-            this.cbOverwriteDubTarget.AutoSize = true;
-            this.cbOverwriteDubTarget.Location = new System.Drawing.Point(6, 43);
-            this.cbOverwriteDubTarget.Name = "cbOverwriteDubTarget";
-            this.cbOverwriteDubTarget.Size = new System.Drawing.Size(178, 17);
-            this.cbOverwriteDubTarget.TabIndex = 1;
-            this.cbOverwriteDubTarget.Text = "Duplikate werden überschrieben";
-            this.cbOverwriteDubTarget.UseVisualStyleBackColor = true;
+            this.cbOverwriteDupTarget.AutoSize = true;
+            this.cbOverwriteDupTarget.Location = new System.Drawing.Point(6, 43);
+            this.cbOverwriteDupTarget.Name = "cbOverwriteDupTarget";
+            this.cbOverwriteDupTarget.Size = new System.Drawing.Size(178, 17);
+            this.cbOverwriteDupTarget.TabIndex = 1;
+            this.cbOverwriteDupTarget.Text = "Duplikate werden überschrieben";
+            this.cbOverwriteDupTarget.UseVisualStyleBackColor = true;
             // 
             // panel8
             // 
@@ -278,7 +278,7 @@ namespace BarCodeRecognition.UI.Wizard
             this.rbUseBarcodeName.TabStop = true;
             this.rbUseBarcodeName.Text = "Dokumente entsprechend dem Barcode umbenennen";
             this.rbUseBarcodeName.UseVisualStyleBackColor = true;
-            this.rbUseBarcodeName.CheckedChanged += new System.EventHandler(this.RanameOptionCheckedChanged);
+            this.rbUseBarcodeName.CheckedChanged += new System.EventHandler(this.RenameOptionCheckedChanged);
             // 
             // rbUseOldName
             // 
@@ -290,18 +290,18 @@ namespace BarCodeRecognition.UI.Wizard
             this.rbUseOldName.TabStop = true;
             this.rbUseOldName.Text = "Dokumente nicht umbenennen";
             this.rbUseOldName.UseVisualStyleBackColor = true;
-            this.rbUseOldName.CheckedChanged += new System.EventHandler(this.RanameOptionCheckedChanged);
+            this.rbUseOldName.CheckedChanged += new System.EventHandler(this.RenameOptionCheckedChanged);
             // 
             // pRenamingOption
             // 
             this.pRenamingOption.Controls.Add(this.lblPrependAppendDesc);
-            this.pRenamingOption.Controls.Add(this.txtPretend);
+            this.pRenamingOption.Controls.Add(this.txtPrepend);
             this.pRenamingOption.Controls.Add(this.txtReplaceInvalidCharacters);
             this.pRenamingOption.Controls.Add(this.txtAppend);
             this.pRenamingOption.Controls.Add(this.hLine5);
             this.pRenamingOption.Controls.Add(this.cbReplaceInvalidCharacters);
             this.pRenamingOption.Controls.Add(this.cbAppend);
-            this.pRenamingOption.Controls.Add(this.cbPretend);
+            this.pRenamingOption.Controls.Add(this.cbPrepend);
             this.pRenamingOption.Location = new System.Drawing.Point(22, 89);
             this.pRenamingOption.Name = "pRenamingOption";
             this.pRenamingOption.Size = new System.Drawing.Size(821, 174);
@@ -315,13 +315,13 @@ namespace BarCodeRecognition.UI.Wizard
             this.lblPrependAppendDesc.TabIndex = 390;
             this.lblPrependAppendDesc.Text = "Prepend / Append Description";
             // 
-            // txtPretend
+            // txtPrepend
             // 
-            this.txtPretend.Enabled = false;
-            this.txtPretend.Location = new System.Drawing.Point(12, 26);
-            this.txtPretend.Name = "txtPretend";
-            this.txtPretend.Size = new System.Drawing.Size(281, 21);
-            this.txtPretend.TabIndex = 388;
+            this.txtPrepend.Enabled = false;
+            this.txtPrepend.Location = new System.Drawing.Point(12, 26);
+            this.txtPrepend.Name = "txtPrepend";
+            this.txtPrepend.Size = new System.Drawing.Size(281, 21);
+            this.txtPrepend.TabIndex = 388;
             // 
             // txtReplaceInvalidCharacters
             // 
@@ -369,16 +369,16 @@ namespace BarCodeRecognition.UI.Wizard
             this.cbAppend.UseVisualStyleBackColor = true;
             this.cbAppend.CheckedChanged += new System.EventHandler(this.cbAppend_CheckedChanged);
             // 
-            // cbPretend
+            // cbPrepend
             // 
-            this.cbPretend.AutoSize = true;
-            this.cbPretend.Location = new System.Drawing.Point(12, 3);
-            this.cbPretend.Name = "cbPretend";
-            this.cbPretend.Size = new System.Drawing.Size(73, 17);
-            this.cbPretend.TabIndex = 387;
-            this.cbPretend.Text = "Prepend";
-            this.cbPretend.UseVisualStyleBackColor = true;
-            this.cbPretend.CheckedChanged += new System.EventHandler(this.cbPretend_CheckedChanged);
+            this.cbPrepend.AutoSize = true;
+            this.cbPrepend.Location = new System.Drawing.Point(12, 3);
+            this.cbPrepend.Name = "cbPrepend";
+            this.cbPrepend.Size = new System.Drawing.Size(73, 17);
+            this.cbPrepend.TabIndex = 387;
+            this.cbPrepend.Text = "Prepend";
+            this.cbPrepend.UseVisualStyleBackColor = true;
+            this.cbPrepend.CheckedChanged += new System.EventHandler(this.cbPrepend_CheckedChanged);
             // 
             // lblRenameOptions
             // 
@@ -688,7 +688,7 @@ namespace BarCodeRecognition.UI.Wizard
             this.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Name = "Step7";
             this.Size = new System.Drawing.Size(866, 462);
-            this.Load += new System.EventHandler(this.Step6_Load);
+            this.Load += new System.EventHandler(this.Step7_Load);
             this.panel5.ResumeLayout(false);
             this.panel5.PerformLayout();
             this.gbConflictsErrorFolder.ResumeLayout(false);

@@ -51,13 +51,13 @@ namespace BarCodeRecognition.UI.Wizard
             // Otherwise the text box stays disabled and empty.
             if (existingData.Prepend && existingData.PrependText != string.Empty)
             {
-                cbPretend.Checked = true;
-                txtPretend.Text = Helper.newConfiguration.PrependText;
+                cbPrepend.Checked = true;
+                txtPrepend.Text = Helper.newConfiguration.PrependText;
             }
             else
             {
-                txtPretend.Enabled = false;
-                txtPretend.Text = string.Empty;
+                txtPrepend.Enabled = false;
+                txtPrepend.Text = string.Empty;
             }
 
             if (existingData.Append && existingData.AppendText != string.Empty)
@@ -83,19 +83,19 @@ namespace BarCodeRecognition.UI.Wizard
             // buttons explicitly. This way the saved choice replaces that default.
             if (existingData.OverwriteTargetDuplicates)
             {
-                cbOverwriteDubTarget.Checked = true;
+                cbOverwriteDupTarget.Checked = true;
                 cbDupTargetID.Checked = false;
                 cbMoveDupToError.Checked = false;
             }
             else if (existingData.TargetDuplicatesWithID)
             {
-                cbOverwriteDubTarget.Checked = false;
+                cbOverwriteDupTarget.Checked = false;
                 cbDupTargetID.Checked = true;
                 cbMoveDupToError.Checked = false;
             }
             else
             {
-                cbOverwriteDubTarget.Checked = false;
+                cbOverwriteDupTarget.Checked = false;
                 cbDupTargetID.Checked = false;
                 cbMoveDupToError.Checked = true;
             }
@@ -126,10 +126,10 @@ namespace BarCodeRecognition.UI.Wizard
         /// Captions set in the designer are placeholders. They are replaced here with localized
         /// strings looked up by key, so a renamed key leaves its control without a caption.
         /// </summary>
-        private void Step6_Load(object sender, EventArgs e)
+        private void Step7_Load(object sender, EventArgs e)
         {
             this.cbMoveDupToError.Text = Helper.languageString("Step7cbMoveDupToError");
-            this.cbOverwriteDubTarget.Text = Helper.languageString("Step7cbOberwriteDubTarget");
+            this.cbOverwriteDupTarget.Text = Helper.languageString("Step7cbOberwriteDubTarget");
             this.cbDupTargetID.Text = Helper.languageString("Step7cbDupTargetID");
             this.cbErrorOverwriteDup.Text = Helper.languageString("Step7cbErrorOverwriteDup");
             this.cbErrorDupID.Text = Helper.languageString("Step7cbErrorDupID");
@@ -139,7 +139,7 @@ namespace BarCodeRecognition.UI.Wizard
             this.lblHeader.Text = Helper.languageString("Step7lblHeader");
             this.lblPrependAppendDesc.Text = Helper.languageString("Step7lblPrependAppendDesc");
             this.cbAppend.Text = Helper.languageString("Step7cbAppend");
-            this.cbPretend.Text = Helper.languageString("Step7cbPretend");
+            this.cbPrepend.Text = Helper.languageString("Step7cbPretend");
             this.cbReplaceInvalidCharacters.Text = Helper.languageString("Step7cbReplaceInvalidCharacters");
 
             this.gbConflictsOutFolder.Text = Helper.languageString("Step7gbConflictsOutFolder");
@@ -190,10 +190,10 @@ namespace BarCodeRecognition.UI.Wizard
             }
 
             // The same rule applies to the prefix: checked with no text is saved as off.
-            if (this.cbPretend.Checked && txtPretend.Text.Length > 0)
+            if (this.cbPrepend.Checked && txtPrepend.Text.Length > 0)
             {
                 Helper.newConfiguration.Prepend = true;
-                Helper.newConfiguration.PrependText = txtPretend.Text;
+                Helper.newConfiguration.PrependText = txtPrepend.Text;
             }
             else
             {
@@ -216,7 +216,7 @@ namespace BarCodeRecognition.UI.Wizard
 
             // Overwrite takes precedence, then numbering, otherwise move to the error folder.
             // Exactly one of the three target flags ends up true.
-            if (this.cbOverwriteDubTarget.Checked)
+            if (this.cbOverwriteDupTarget.Checked)
             {
                 Helper.newConfiguration.OverwriteTargetDuplicates = true;
                 Helper.newConfiguration.TargetDuplicatesWithID = false;
@@ -256,7 +256,7 @@ namespace BarCodeRecognition.UI.Wizard
             return true;
         }
 
-        private void RanameOptionCheckedChanged(object sender, EventArgs e)
+        private void RenameOptionCheckedChanged(object sender, EventArgs e)
         {
         }
 
@@ -264,9 +264,9 @@ namespace BarCodeRecognition.UI.Wizard
         /// The text box is usable only while its check box is checked. The designer starts it
         /// disabled to match the unchecked state.
         /// </summary>
-        private void cbPretend_CheckedChanged(object sender, EventArgs e)
+        private void cbPrepend_CheckedChanged(object sender, EventArgs e)
         {
-            txtPretend.Enabled = cbPretend.Checked;
+            txtPrepend.Enabled = cbPrepend.Checked;
         }
 
         private void cbAppend_CheckedChanged(object sender, EventArgs e)

@@ -62,8 +62,8 @@ namespace BarCodeRecognition.UI.Wizard
         private CheckBox cbSharp;
         private CheckBox cbRenderText;
         private CheckBox cbInvert;
-        private CheckBox cbDespackle;
-        private CheckBox cbDiate;
+        private CheckBox cbDespeckle;
+        private CheckBox cbDilate;
         private CheckBox cbErode;
         private PictureBox pictureBox1;
         private Panel panel6;
@@ -105,8 +105,8 @@ namespace BarCodeRecognition.UI.Wizard
             this.gbProcessingOptions = new System.Windows.Forms.GroupBox();
             this.cbInvert = new System.Windows.Forms.CheckBox();
             this.cbErode = new System.Windows.Forms.CheckBox();
-            this.cbDiate = new System.Windows.Forms.CheckBox();
-            this.cbDespackle = new System.Windows.Forms.CheckBox();
+            this.cbDilate = new System.Windows.Forms.CheckBox();
+            this.cbDespeckle = new System.Windows.Forms.CheckBox();
             this.cbSharp = new System.Windows.Forms.CheckBox();
             this.gbLaunchApp = new System.Windows.Forms.GroupBox();
             this.cbLaunchApp = new System.Windows.Forms.CheckBox();
@@ -253,8 +253,8 @@ namespace BarCodeRecognition.UI.Wizard
             // 
             this.gbProcessingOptions.Controls.Add(this.cbInvert);
             this.gbProcessingOptions.Controls.Add(this.cbErode);
-            this.gbProcessingOptions.Controls.Add(this.cbDiate);
-            this.gbProcessingOptions.Controls.Add(this.cbDespackle);
+            this.gbProcessingOptions.Controls.Add(this.cbDilate);
+            this.gbProcessingOptions.Controls.Add(this.cbDespeckle);
             this.gbProcessingOptions.Controls.Add(this.cbSharp);
             this.gbProcessingOptions.Location = new System.Drawing.Point(22, 42);
             this.gbProcessingOptions.Name = "gbProcessingOptions";
@@ -283,25 +283,25 @@ namespace BarCodeRecognition.UI.Wizard
             this.cbErode.Text = "Erode";
             this.cbErode.UseVisualStyleBackColor = true;
             // 
-            // cbDiate
+            // cbDilate
             // 
-            this.cbDiate.AutoSize = true;
-            this.cbDiate.Location = new System.Drawing.Point(252, 20);
-            this.cbDiate.Name = "cbDiate";
-            this.cbDiate.Size = new System.Drawing.Size(51, 17);
-            this.cbDiate.TabIndex = 364;
-            this.cbDiate.Text = "Diate";
-            this.cbDiate.UseVisualStyleBackColor = true;
+            this.cbDilate.AutoSize = true;
+            this.cbDilate.Location = new System.Drawing.Point(252, 20);
+            this.cbDilate.Name = "cbDilate";
+            this.cbDilate.Size = new System.Drawing.Size(51, 17);
+            this.cbDilate.TabIndex = 364;
+            this.cbDilate.Text = "Diate";
+            this.cbDilate.UseVisualStyleBackColor = true;
             // 
-            // cbDespackle
+            // cbDespeckle
             // 
-            this.cbDespackle.AutoSize = true;
-            this.cbDespackle.Location = new System.Drawing.Point(6, 43);
-            this.cbDespackle.Name = "cbDespackle";
-            this.cbDespackle.Size = new System.Drawing.Size(77, 17);
-            this.cbDespackle.TabIndex = 363;
-            this.cbDespackle.Text = "Despackle";
-            this.cbDespackle.UseVisualStyleBackColor = true;
+            this.cbDespeckle.AutoSize = true;
+            this.cbDespeckle.Location = new System.Drawing.Point(6, 43);
+            this.cbDespeckle.Name = "cbDespeckle";
+            this.cbDespeckle.Size = new System.Drawing.Size(77, 17);
+            this.cbDespeckle.TabIndex = 363;
+            this.cbDespeckle.Text = "Despackle";
+            this.cbDespeckle.UseVisualStyleBackColor = true;
             // 
             // cbSharp
             // 
@@ -888,10 +888,10 @@ namespace BarCodeRecognition.UI.Wizard
                 this.cbInvert.Checked = true;
 
             if (existingData.BarCodeType.IndexOf("Despeckle") != -1)
-                this.cbDespackle.Checked = true;
+                this.cbDespeckle.Checked = true;
 
             if (existingData.BarCodeType.IndexOf("Dilate") != -1)
-                this.cbDiate.Checked = true;
+                this.cbDilate.Checked = true;
 
             if (existingData.BarCodeType.IndexOf("Sharp") != -1)
                 this.cbSharp.Checked = true;
@@ -904,8 +904,8 @@ namespace BarCodeRecognition.UI.Wizard
         {
             // Captions come from Helper.languageString on Load, so designer texts such as
             // "groupBox1", "checkBox1" and "label1" are placeholders for the localized values.
-            cbDespackle.Text = Helper.languageString("Step8cbDespackle");
-            cbDiate.Text = Helper.languageString("Step8cbDiate");
+            cbDespeckle.Text = Helper.languageString("Step8cbDespackle");
+            cbDilate.Text = Helper.languageString("Step8cbDiate");
             cbErode.Text = Helper.languageString("Step8cbErode");
             cbInvert.Text = Helper.languageString("Step8cbInvert");
             cbRenderText.Text = Helper.languageString("Step8cbRenderText");
@@ -1014,10 +1014,10 @@ namespace BarCodeRecognition.UI.Wizard
                 while (Helper.newConfiguration.BarCodeType.Contains(filter))
                     Helper.newConfiguration.BarCodeType.Remove(filter);
 
-            if (cbDespackle.Checked)
+            if (cbDespeckle.Checked)
                 Helper.newConfiguration.BarCodeType.Add("Despeckle");
 
-            if (cbDiate.Checked)
+            if (cbDilate.Checked)
                 Helper.newConfiguration.BarCodeType.Add("Dilate");
 
             if (cbSharp.Checked)
@@ -1067,8 +1067,8 @@ namespace BarCodeRecognition.UI.Wizard
                 }
 
                     //zahlen eingabe
-                else if ((e.KeyValue >= 48 && e.KeyValue <= 57) || (e.KeyValue >= 96 && e.KeyValue <= 105)
-                         || (e.KeyValue >= 8 && e.KeyValue <= 13))
+                else if ((e.KeyValue >= (int)Keys.D0 && e.KeyValue <= (int)Keys.D9) || (e.KeyValue >= (int)Keys.NumPad0 && e.KeyValue <= (int)Keys.NumPad9)
+                         || (e.KeyValue >= (int)Keys.Back && e.KeyValue <= (int)Keys.Return))
                 {
                     e.SuppressKeyPress = false;
                     e.Handled = true;
@@ -1114,8 +1114,8 @@ namespace BarCodeRecognition.UI.Wizard
                 }
 
                     //zahlen eingabe
-                else if ((e.KeyValue >= 48 && e.KeyValue <= 57) || (e.KeyValue >= 96 && e.KeyValue <= 105)
-                         || (e.KeyValue >= 8 && e.KeyValue <= 13))
+                else if ((e.KeyValue >= (int)Keys.D0 && e.KeyValue <= (int)Keys.D9) || (e.KeyValue >= (int)Keys.NumPad0 && e.KeyValue <= (int)Keys.NumPad9)
+                         || (e.KeyValue >= (int)Keys.Back && e.KeyValue <= (int)Keys.Return))
                 {
                     e.SuppressKeyPress = false;
                     e.Handled = true;
@@ -1160,8 +1160,8 @@ namespace BarCodeRecognition.UI.Wizard
                 }
 
                     //zahlen eingabe
-                else if ((e.KeyValue >= 48 && e.KeyValue <= 57) || (e.KeyValue >= 96 && e.KeyValue <= 105)
-                         || (e.KeyValue >= 8 && e.KeyValue <= 13))
+                else if ((e.KeyValue >= (int)Keys.D0 && e.KeyValue <= (int)Keys.D9) || (e.KeyValue >= (int)Keys.NumPad0 && e.KeyValue <= (int)Keys.NumPad9)
+                         || (e.KeyValue >= (int)Keys.Back && e.KeyValue <= (int)Keys.Return))
                 {
                     e.SuppressKeyPress = false;
                     e.Handled = true;
