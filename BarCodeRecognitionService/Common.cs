@@ -72,7 +72,7 @@ namespace BarCodeRecognitionService
         public void MoveFileToErrorFolder(string sourceFullPath, ConfigurationData configData, string fileName)
         {
             // Find the destination file path
-            string destFilePath = GetDesinationFilePath(sourceFullPath, configData.ErrorFolderPath, fileName);
+            string destFilePath = GetDestinationFilePath(sourceFullPath, configData.ErrorFolderPath, fileName);
 
             // File.Move throws if the destination exists, and no external program is called in
             // that case.
@@ -178,7 +178,7 @@ namespace BarCodeRecognitionService
         /// <param name="destPath">Destination Path</param>
         /// <param name="fileName">File Name</param>
         /// <returns>Destination File Path</returns>
-        public string GetDesinationFilePath(string sourceFullPath, string destPath, string fileName)
+        public string GetDestinationFilePath(string sourceFullPath, string destPath, string fileName)
         {
             // Destination file will have same extension as source
             string fileExtension = Path.GetExtension(sourceFullPath);
@@ -381,8 +381,6 @@ namespace BarCodeRecognitionService
                 return true;
             }
 
-            string barCode = barCodeText;
-
             // Filters are separated by '|'. For example, "INV*|PO?" gives two patterns, and a
             // match with either one accepts the barcode.
             string[] filterCriteria = configData.Filter.Trim().Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
@@ -392,7 +390,7 @@ namespace BarCodeRecognitionService
                 if (!((string.IsNullOrEmpty(eachFilter)) || (eachFilter.Trim() == string.Empty)))
                 {
                     Wildcard wildcard = new Wildcard(eachFilter, RegexOptions.IgnoreCase);
-                    if (wildcard.IsMatch(barCode))
+                    if (wildcard.IsMatch(barCodeText))
                     {
                         return true;
                     }

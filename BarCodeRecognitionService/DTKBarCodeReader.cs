@@ -27,9 +27,7 @@ namespace BarCodeRecognitionService
         /// <returns>Array of Barcode text values</returns>
         public CustomBarcode[] GetBarCodeText(QueueData queueData, bool isSplit, Queue watcherQueue, ref bool isFailure)
         {
-            BarcodeReader theApp = null;
-            string destinationFolder;
-            string fileToSearch = string.Empty; //full file path of the file(s) to search
+            BarcodeReader barcodeReader = null;
             ConfigurationData configData = null;
             string currentFile = string.Empty;
             Common ccCommonClassObj;
@@ -42,7 +40,7 @@ namespace BarCodeRecognitionService
 
                 // A single shared reader instance. Its settings are overwritten for each file, so
                 // calls from several threads would interfere.
-                theApp = OCR.BarCodeReaderObj;
+                barcodeReader = OCR.BarCodeReaderObj;
 
                 isLicenseValid = Helper.lic.featureCheck("2d");
 
@@ -50,32 +48,32 @@ namespace BarCodeRecognitionService
                 {
                     // Page 0 scans every page, which is needed to split the file. Otherwise only
                     // page 1 is read.
-                    theApp.ScanPage = 0; // Scan all the pages.
+                    barcodeReader.ScanPage = 0; // Scan all the pages.
                 }
                 else
                 {
-                    theApp.ScanPage = 1; //Scan page 1
+                    barcodeReader.ScanPage = 1; //Scan page 1
                 }
 
-                theApp.ScanInterval = 1; // scan every page
+                barcodeReader.ScanInterval = 1; // scan every page
                 // Stops after one barcode per page.
-                theApp.BarcodesToRead = 1;
+                barcodeReader.BarcodesToRead = 1;
 
                 if (configData.ReadQuietzone != null)
                 {
                     switch (configData.ReadQuietzone)
                     {
                         case "Extra Small":
-                            theApp.QuietZoneSize = QuietZoneSizeEnum.qzsExtraSmall;
+                            barcodeReader.QuietZoneSize = QuietZoneSizeEnum.qzsExtraSmall;
                             break;
                         case "Small":
-                            theApp.QuietZoneSize = QuietZoneSizeEnum.qzsSmall;
+                            barcodeReader.QuietZoneSize = QuietZoneSizeEnum.qzsSmall;
                             break;
                         case "Normal":
-                            theApp.QuietZoneSize = QuietZoneSizeEnum.qzsNormal;
+                            barcodeReader.QuietZoneSize = QuietZoneSizeEnum.qzsNormal;
                             break;
                         case "Large":
-                            theApp.QuietZoneSize = QuietZoneSizeEnum.qzsLarge;
+                            barcodeReader.QuietZoneSize = QuietZoneSizeEnum.qzsLarge;
                             break;
                         default:
                             break;
@@ -85,16 +83,16 @@ namespace BarCodeRecognitionService
 
                 if (configData.PDFRenderText == true) // Render text
                 {
-                    theApp.PDFReadingType = PDFReadingTypeEnum.prtPDFSuperFast;
+                    barcodeReader.PDFReadingType = PDFReadingTypeEnum.prtPDFSuperFast;
                 }
                 else
                 {
-                    theApp.PDFReadingType = PDFReadingTypeEnum.prtImageSuperFast;
+                    barcodeReader.PDFReadingType = PDFReadingTypeEnum.prtImageSuperFast;
                 }
 
                 // Clears all orientation flags. With no orientation configured, the reader is left
                 // with none.
-                theApp.BarcodeOrientation = default(BarcodeOrientationEnum);//set all to false
+                barcodeReader.BarcodeOrientation = default(BarcodeOrientationEnum);//set all to false
                 if (configData.Orientation != null)
                 {
                     foreach (string everyOrientation in configData.Orientation)
@@ -102,16 +100,16 @@ namespace BarCodeRecognitionService
                         switch (everyOrientation)
                         {
                             case "Left":
-                                theApp.BarcodeOrientation |= BarcodeOrientationEnum.boLeft90;
+                                barcodeReader.BarcodeOrientation |= BarcodeOrientationEnum.boLeft90;
                                 break;
                             case "Right":
-                                theApp.BarcodeOrientation |= BarcodeOrientationEnum.boRight90;
+                                barcodeReader.BarcodeOrientation |= BarcodeOrientationEnum.boRight90;
                                 break;
                             case "Up":
-                                theApp.BarcodeOrientation |= BarcodeOrientationEnum.boUpright;
+                                barcodeReader.BarcodeOrientation |= BarcodeOrientationEnum.boUpright;
                                 break;
                             case "Down":
-                                theApp.BarcodeOrientation |= BarcodeOrientationEnum.boUpsideDown;
+                                barcodeReader.BarcodeOrientation |= BarcodeOrientationEnum.boUpsideDown;
                                 break;
                             default:
                                 break;
@@ -122,26 +120,26 @@ namespace BarCodeRecognitionService
                 // The sweep starts at Treshold and steps by TresholdStep for TresholdCount tries.
                 if (configData.TresholdEnabled)
                 {
-                    theApp.ThresholdCount = configData.TresholdCount;
-                    theApp.ThresholdMode = ThresholdModeEnum.tmSweep;
-                    theApp.ThresholdStep = configData.TresholdStep;
-                    theApp.Threshold = configData.Treshold; //current threshold to start from
+                    barcodeReader.ThresholdCount = configData.TresholdCount;
+                    barcodeReader.ThresholdMode = ThresholdModeEnum.tmSweep;
+                    barcodeReader.ThresholdStep = configData.TresholdStep;
+                    barcodeReader.Threshold = configData.Treshold; //current threshold to start from
                 }
                 else
                 {
-                    theApp.ThresholdMode = ThresholdModeEnum.tmFixed;
-                    theApp.Threshold = configData.ReadThreshold;//use this setting to ensure fast speed
+                    barcodeReader.ThresholdMode = ThresholdModeEnum.tmFixed;
+                    barcodeReader.Threshold = configData.ReadThreshold;//use this setting to ensure fast speed
                 }
                 // Filters are reset here because the reader is shared.
-                theApp.ImageDespeckle = 0;
-                theApp.ImageErode = 0;
-                theApp.ImageDilate = 0;
-                theApp.ImageSharp = 0;
-                theApp.ImageInvert = 0;
+                barcodeReader.ImageDespeckle = 0;
+                barcodeReader.ImageErode = 0;
+                barcodeReader.ImageDilate = 0;
+                barcodeReader.ImageSharp = 0;
+                barcodeReader.ImageInvert = 0;
 
                 // Types that need the 2D license are skipped silently when the license check
                 // fails.
-                theApp.BarcodeTypes = BarcodeTypeEnum.btNone;// all to false. each configured type is added
+                barcodeReader.BarcodeTypes = BarcodeTypeEnum.btNone;// all to false. each configured type is added
 
                 if (configData.BarCodeType != null)
                 {
@@ -150,43 +148,43 @@ namespace BarCodeRecognitionService
                         switch (everyType)
                         {
                             case "Code11":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.bt11;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.bt11;
                                 break;
                             case "Code39":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.bt39;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.bt39;
                                 break;
                             case "Code93":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.bt93;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.bt93;
                                 break;
                             case "Code128":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.bt128;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.bt128;
                                 break;
                             case "Codabar":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btCodabar;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btCodabar;
                                 break;
                             case "Inter2of5":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.bt2of5i;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.bt2of5i;
                                 break;
                             case "EAN13":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btEAN13;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btEAN13;
                                 break;
                             case "EAN8":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btEAN8;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btEAN8;
                                 break;
                             case "UPCA":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btUPCA;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btUPCA;
                                 break;
                             case "UPCE":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btUPCE;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btUPCE;
                                 break;
                             case "Add2":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btAdd2;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btAdd2;
                                 break;
                             case "Add5":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btAdd5;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btAdd5;
                                 break;
                             case "PostNet":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btPostNet;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btPostNet;
                                 break;
                             case "PDF417":
                                 if (!isLicenseValid)
@@ -195,11 +193,11 @@ namespace BarCodeRecognitionService
                                 }
                                 else
                                 {
-                                    theApp.BarcodeTypes |= BarcodeTypeEnum.btPDF417;
+                                    barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btPDF417;
                                 }
                                 break;
                             case "RM4SCC":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btRM4SCC;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btRM4SCC;
                                 break;
                             case "DataMatrix":
                                 if (!isLicenseValid)
@@ -208,7 +206,7 @@ namespace BarCodeRecognitionService
                                 }
                                 else
                                 {
-                                    theApp.BarcodeTypes |= BarcodeTypeEnum.btDataMatrix;
+                                    barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btDataMatrix;
                                 }
                                 break;
                             case "QRCode":
@@ -218,36 +216,36 @@ namespace BarCodeRecognitionService
                                 }
                                 else
                                 {
-                                    theApp.BarcodeTypes |= BarcodeTypeEnum.btQRCode;
+                                    barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btQRCode;
                                 }
                                 break;
                             case "PathCode":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btPatchCode;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btPatchCode;
                                 break;
                             case "AustraliaPost":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btAustraliaPost;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btAustraliaPost;
                                 break;
                             case "IntelligentMail":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btIntelligentMail;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btIntelligentMail;
                                 break;
                             case "Planet":
-                                theApp.BarcodeTypes |= BarcodeTypeEnum.btUSPSPlanet;
+                                barcodeReader.BarcodeTypes |= BarcodeTypeEnum.btUSPSPlanet;
                                 break;
                             // Image filters are configured in the same list as the barcode types.
                             case "Despeckle":
-                                theApp.ImageDespeckle = 1;
+                                barcodeReader.ImageDespeckle = 1;
                                 break;
                             case "Erode":
-                                theApp.ImageErode = 2;
+                                barcodeReader.ImageErode = 2;
                                 break;
                             case "Dilate":
-                                theApp.ImageDilate = 3;
+                                barcodeReader.ImageDilate = 3;
                                 break;
                             case "Sharp":
-                                theApp.ImageSharp = 1;
+                                barcodeReader.ImageSharp = 1;
                                 break;
                             case "Invert":
-                                theApp.ImageInvert = 1;
+                                barcodeReader.ImageInvert = 1;
                                 break;
                             default:
                                 break;
@@ -257,11 +255,10 @@ namespace BarCodeRecognitionService
                     }
                 }
                 Collection<Barcode> barCodeList = new Collection<Barcode>();
-                barCodeList.Clear();
-                theApp.ReadFromFile(currentFile);
-                for (int counter = 0; counter < theApp.Barcodes.Length; counter++)
+                barcodeReader.ReadFromFile(currentFile);
+                for (int counter = 0; counter < barcodeReader.Barcodes.Length; counter++)
                 {
-                    barCodeList.Add(theApp.Barcodes[counter]);
+                    barCodeList.Add(barcodeReader.Barcodes[counter]);
                 }
 
                 CustomBarcode[] barcodeResult = GetBarCodesArray(barCodeList, configData, currentFile);
@@ -294,7 +291,7 @@ namespace BarCodeRecognitionService
             }
             finally
             {
-                theApp = null;
+                barcodeReader = null;
             }
 
             return null;

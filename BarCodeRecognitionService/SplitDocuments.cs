@@ -310,10 +310,10 @@ namespace BarCodeRecognitionService
         {
             string filePath = queueData.FilePath;
             CustomBarcode[] _unsortedBarcodes = new CustomBarcode[barcodes.Length];
-            System.Array.Copy(barcodes, _unsortedBarcodes, barcodes.Length);
+            Array.Copy(barcodes, _unsortedBarcodes, barcodes.Length);
             // The caller's array is sorted by barcode text so equal texts become neighbours for
             // grouping, while the unsorted copy keeps page order for the blank-page lookups.
-            Array.Sort(barcodes, (IComparer<CustomBarcode>)new BarCodeTextSortComparer());
+            Array.Sort(barcodes, new BarCodeTextSortComparer());
 
             try
             {
@@ -416,7 +416,7 @@ namespace BarCodeRecognitionService
                     {
                         Common c = new Common();
                         string errorFileName = Common.GetErrorFileName(ConfigData, documentPath, "Split_Error_");
-                        destinationFilePath = c.GetDesinationFilePath(documentPath, errorFolder, errorFileName);
+                        destinationFilePath = c.GetDestinationFilePath(documentPath, errorFolder, errorFileName);
                         SaveToErrorFolder(ConfigData, outputDocument, destinationFilePath, documentPath);
                         throw new ApplicationException("Unable to Merge Identical BarCode Pages : " + ex.Message);
                     }
@@ -512,7 +512,7 @@ namespace BarCodeRecognitionService
 
                     Common c = new Common();
                     string errorFileName = Common.GetErrorFileName(ConfigData, documentPath, "No_Barcode_");
-                    destinationFilePath = c.GetDesinationFilePath(documentPath, errorFolder, errorFileName);
+                    destinationFilePath = c.GetDestinationFilePath(documentPath, errorFolder, errorFileName);
                     SaveToErrorFolder(ConfigData, outputDocument, destinationFilePath, documentPath);
                     Logger.WriteErrorLog(ConfigData, documentPath, "Unable to read barcode in some of the pages (Pages : " + pages.TrimEnd(new char[] { ',' }) + ") in file : " + documentPath);
                 }
@@ -638,7 +638,7 @@ namespace BarCodeRecognitionService
                                 if (ConfigData.NoRenaming)
                                 {
                                     Common c = new Common();
-                                    string outputDestinationPath = c.GetDesinationFilePath(documentPath, ConfigData.DestinationFolderPath, Path.GetFileNameWithoutExtension(documentPath) + "-");
+                                    string outputDestinationPath = c.GetDestinationFilePath(documentPath, ConfigData.DestinationFolderPath, Path.GetFileNameWithoutExtension(documentPath) + "-");
                                     outputDestinationPath = Path.GetFileNameWithoutExtension(outputDestinationPath);
                                     CreateSplitDocument(ConfigData, inputDocument, documentPath, outputDestinationPath, 0, barcodes[i].Page - 1);
                                 }
@@ -671,7 +671,7 @@ namespace BarCodeRecognitionService
                                 if (ConfigData.NoRenaming)
                                 {
                                     Common c = new Common();
-                                    string outputDestinationPath = c.GetDesinationFilePath(documentPath, ConfigData.DestinationFolderPath, Path.GetFileNameWithoutExtension(documentPath) + "-");
+                                    string outputDestinationPath = c.GetDestinationFilePath(documentPath, ConfigData.DestinationFolderPath, Path.GetFileNameWithoutExtension(documentPath) + "-");
                                     outputDestinationPath = Path.GetFileNameWithoutExtension(outputDestinationPath);
                                     CreateSplitDocument(ConfigData, inputDocument, documentPath, outputDestinationPath, barcodes[i].Page, nextPageNumber);
                                 }
@@ -748,7 +748,7 @@ namespace BarCodeRecognitionService
                     {
                         Common c = new Common();
                         string errorFileName = Common.GetErrorFileName(ConfigData, documentPath, "Split_Error_");
-                        destinationFilePath = c.GetDesinationFilePath(documentPath, errorFolder, errorFileName);
+                        destinationFilePath = c.GetDestinationFilePath(documentPath, errorFolder, errorFileName);
                         SaveToErrorFolder(ConfigData, outputDocument, destinationFilePath, documentPath);
                         throw new ApplicationException("Unable to Split the file : " + ex.Message);
                     }
@@ -780,7 +780,7 @@ namespace BarCodeRecognitionService
                                     }
 
                                     Common c2 = new Common();
-                                    destinationFilePath = c2.GetDesinationFilePath(documentPath, errorFolder, "No_Barcode_" + startPage);
+                                    destinationFilePath = c2.GetDestinationFilePath(documentPath, errorFolder, "No_Barcode_" + startPage);
                                     SaveToErrorFolder(ConfigData, outputDocument2, destinationFilePath, documentPath);
                                     Logger.WriteSuccessLog(ConfigData, "Pfad: " + destinationFilePath);
                                     Logger.WriteSuccessLog(ConfigData, "Split done " + endPage);
@@ -789,7 +789,7 @@ namespace BarCodeRecognitionService
                                 {
                                     Common c = new Common();
                                     string errorFileName = Common.GetErrorFileName(ConfigData, documentPath, "Split_Error_");
-                                    destinationFilePath = c.GetDesinationFilePath(documentPath, errorFolder, errorFileName);
+                                    destinationFilePath = c.GetDestinationFilePath(documentPath, errorFolder, errorFileName);
                                     SaveToErrorFolder(ConfigData, outputDocument2, destinationFilePath, documentPath);
                                     throw new ApplicationException("Unable to Split the file : " + ex.Message);
                                 }
@@ -799,7 +799,7 @@ namespace BarCodeRecognitionService
                         {
                             Common c = new Common();
                             string errorFileName = Common.GetErrorFileName(ConfigData, documentPath, "No_Barcode_");
-                            destinationFilePath = c.GetDesinationFilePath(documentPath, errorFolder, errorFileName);
+                            destinationFilePath = c.GetDestinationFilePath(documentPath, errorFolder, errorFileName);
                             SaveToErrorFolder(ConfigData, outputDocument, destinationFilePath, documentPath);
                             Logger.WriteErrorLog(ConfigData, documentPath, @"e, Page " + (startPage + 1) + " - " + endPage + " : " + documentPath);
 
@@ -844,7 +844,7 @@ namespace BarCodeRecognitionService
             if (string.IsNullOrEmpty(newFileName))
             {
                 string errorFileName = Common.GetErrorFileName(ConfigData, documentPath, "No_Barcode_");
-                destinationFilePath = c.GetDesinationFilePath(documentPath, errorFolder, errorFileName);
+                destinationFilePath = c.GetDestinationFilePath(documentPath, errorFolder, errorFileName);
                 SaveToErrorFolder(ConfigData, outputDocument, destinationFilePath, documentPath);
                 throw new ApplicationException("Unable to read barcode in file : " + documentPath);
             }
@@ -866,7 +866,7 @@ namespace BarCodeRecognitionService
                 else
                 {
                     string errorFileName = Common.GetErrorFileName(ConfigData, documentPath, "Name_Error_");
-                    destinationFilePath = c.GetDesinationFilePath(documentPath, errorFolder, errorFileName);
+                    destinationFilePath = c.GetDestinationFilePath(documentPath, errorFolder, errorFileName);
                     SaveToErrorFolder(ConfigData, outputDocument, destinationFilePath, documentPath);
                     throw new ApplicationException("Invalid Characters in the Barcode, File : " + documentPath + ",  BarCode : " + newFileName);
                 }
@@ -884,35 +884,34 @@ namespace BarCodeRecognitionService
                     {
                         if (ConfigData.OverwriteErrorDups)
                         {
-                            string tempFileNameTime = newFileName;
-                            if (File.Exists(Path.Combine(errorFolder, tempFileNameTime + outFileExt)))
+                            if (File.Exists(Path.Combine(errorFolder, newFileName + outFileExt)))
                             {
                                 // With OverwriteErrorDups a file of the same name in the error
                                 // folder is deleted first so the save replaces it.
-                                File.Delete(Path.Combine(errorFolder, tempFileNameTime + outFileExt));
+                                File.Delete(Path.Combine(errorFolder, newFileName + outFileExt));
                             }
-                            destinationFilePath = Path.Combine(errorFolder, tempFileNameTime + outFileExt);
+                            destinationFilePath = Path.Combine(errorFolder, newFileName + outFileExt);
                             SaveToErrorFolder(ConfigData, outputDocument, destinationFilePath, documentPath);
                             return destinationFilePath;
                         }
                         else if (ConfigData.ErrorDuplicatesID)
                         {
                             string errorFileName = Common.GetErrorFileName(ConfigData, documentPath, "Duplicate_");
-                            destinationFilePath = c.GetDesinationFilePath(documentPath, errorFolder, errorFileName);
+                            destinationFilePath = c.GetDestinationFilePath(documentPath, errorFolder, errorFileName);
                             SaveToErrorFolder(ConfigData, outputDocument, destinationFilePath, documentPath);
                             return destinationFilePath;
                         }
                         else
                         {
                             string errorFileName = Common.GetErrorFileName(ConfigData, documentPath, newFileName);
-                            destinationFilePath = c.GetDesinationFilePath(documentPath, errorFolder, errorFileName);
+                            destinationFilePath = c.GetDestinationFilePath(documentPath, errorFolder, errorFileName);
                             SaveToErrorFolder(ConfigData, outputDocument, destinationFilePath, documentPath);
                             return destinationFilePath;
                         }
                     }
                     else
                     {
-                        destinationFilePath = c.GetDesinationFilePath(documentPath, destinationFolder, newFileName);
+                        destinationFilePath = c.GetDestinationFilePath(documentPath, destinationFolder, newFileName);
                         SaveToDestinationFolder(ConfigData, outputDocument, destinationFilePath, documentPath);
                         return destinationFilePath;
                     }

@@ -6,10 +6,8 @@ namespace BarCodeRecognitionService.Classes
 {
     /// <summary>
     /// Object that derived from the System.Timers.Timer class, with the
-
     /// capability to store customer provided info.
     /// </summary>
-
     public class OCRTimer : System.Timers.Timer
     {
         /// <summary>
@@ -30,11 +28,8 @@ namespace BarCodeRecognitionService.Classes
             }
         }
         /// <summary>
-
         /// Path to the source file that needs to be OCRed.
-
         /// </summary>
-
         private String _sourceFilePath;
 
         /// <summary>
@@ -46,7 +41,5 @@ namespace BarCodeRecognitionService.Classes
             set { _sourceFilePath = value; }
         }
 
-    } //class
+    }
 }
-
-//namespace
