@@ -62,12 +62,12 @@ namespace WatcherService.Common
 
         private bool _extendedConfiguration;
 
-        private bool _tagetDupError;
+        private bool _targetDupError;
 
         public bool MoveDuplicatesFromTargetToError
         {
-            get { return _tagetDupError; }
-            set { _tagetDupError = value; }
+            get { return _targetDupError; }
+            set { _targetDupError = value; }
         }
 
         private bool _UseOriginalFileName;//checked

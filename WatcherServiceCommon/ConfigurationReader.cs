@@ -97,9 +97,7 @@ namespace WatcherService.Common
             //Create an instance of XML serializer with specific type 
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(T));
 
-            T returnValue;
-
-            returnValue = default(T);
+            T returnValue = default(T);
 
             try
             {
@@ -226,7 +224,7 @@ namespace WatcherService.Common
                  Logger.WriteSuccessLog("Reading configuration file.");
                 
                 reader = XmlReader.Create(configFilePath);
-                List<ConfigurationData> settings = DeSerializeFromXML<System.Collections.Generic.List<ConfigurationData>>(reader);
+                List<ConfigurationData> settings = DeSerializeFromXML<List<ConfigurationData>>(reader);
                 if (settings == null)
                     settings = new List<ConfigurationData>();
                 

@@ -30,13 +30,13 @@ namespace WatcherService.Common
 			try
 			{
 				string configname = configData == null ? string.Empty : configData.ConfigurationName;
-				string m_SuccessLogFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
+				string logFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) +
 																@"\Keil IT\BarcodeOCR\" + logName + ".xml";
 		
 
 				XmlDocument xmldoc = new XmlDocument();
 				xmldoc.XmlResolver = null;
-				if (!File.Exists(m_SuccessLogFile))
+				if (!File.Exists(logFile))
 				{
 					xmldoc.AppendChild(xmldoc.CreateProcessingInstruction(
 						"xml-stylesheet", "type='text/xsl' href='" + logName + "Style.xsl'"));
@@ -44,7 +44,7 @@ namespace WatcherService.Common
 				}
 				else
 				{
-					 xmldoc.Load(m_SuccessLogFile);
+					 xmldoc.Load(logFile);
 				}
 
 				if (xmldoc.DocumentElement == null)
@@ -55,27 +55,27 @@ namespace WatcherService.Common
 				XmlNode detailNode = xmldoc.CreateNode(XmlNodeType.Element, "Detail", "");
 
 				//add datetime node
-				XmlElement dateTimeNode = xmldoc.CreateElement("DateTime");
-				dateTimeNode.AppendChild(xmldoc.CreateCDataSection(DateTime.Now.ToString()));
-				detailNode.AppendChild(dateTimeNode);
+				XmlElement element = xmldoc.CreateElement("DateTime");
+				element.AppendChild(xmldoc.CreateCDataSection(DateTime.Now.ToString()));
+				detailNode.AppendChild(element);
 
 				//Add the configuration name node
-				dateTimeNode = xmldoc.CreateElement("ConfigurationName");
-				dateTimeNode.AppendChild(xmldoc.CreateCDataSection(configname));
-				detailNode.AppendChild(dateTimeNode);
+				element = xmldoc.CreateElement("ConfigurationName");
+				element.AppendChild(xmldoc.CreateCDataSection(configname));
+				detailNode.AppendChild(element);
 
 				//add the file name node
 				if (fileName != null)
 				{
-					dateTimeNode = xmldoc.CreateElement("FileName");
-					dateTimeNode.AppendChild(xmldoc.CreateCDataSection(fileName));
-					detailNode.AppendChild(dateTimeNode);
+					element = xmldoc.CreateElement("FileName");
+					element.AppendChild(xmldoc.CreateCDataSection(fileName));
+					detailNode.AppendChild(element);
 				}
 
 				//add description node
-				dateTimeNode = xmldoc.CreateElement("Description");
-				dateTimeNode.AppendChild(xmldoc.CreateCDataSection(message));
-				detailNode.AppendChild(dateTimeNode);
+				element = xmldoc.CreateElement("Description");
+				element.AppendChild(xmldoc.CreateCDataSection(message));
+				detailNode.AppendChild(element);
 
 				//add the detail node as the first child
 				if (xmldoc.DocumentElement.FirstChild == null)
@@ -88,7 +88,7 @@ namespace WatcherService.Common
 				}
 
 				//save the file
-				 xmldoc.Save(m_SuccessLogFile);
+				 xmldoc.Save(logFile);
 
 			}
 			catch (Exception ex)
